@@ -1,0 +1,395 @@
+using System;
+using System.ComponentModel;
+using System.Drawing;
+using System.Drawing.Drawing2D;
+using System.Windows.Forms;
+using System.Runtime.InteropServices;
+using ControlExs;
+
+
+namespace Alvovo
+{
+    /// <summary>
+    /// Borderless main window whose visible shape is cut by a rounded region and which is dragged
+    /// by its top panel.
+    /// </summary>
+    public class AlvovoMain2 : Form
+    {
+        //移动窗口
+        [DllImport("user32.dll")]
+        public static extern bool ReleaseCapture();
+        [DllImport("user32.dll")]
+        private static extern int SendMessage(IntPtr hWnd, int Msg, int wParam, int lParam);
+
+        private ControlExs.ImageButton btnCommandEdit;
+        private ControlExs.ImageButton imageButtonAdd;
+        private AlSkin.AlControl.AlButton.AlButton alButton1;
+        private ControlExs.ImageButton imageButtonStop;
+        private ControlExs.ImageButton imageButton2;
+        private ControlExs.ImageButton btnHelp;
+        private AlSkin.AlControl.AlButton.AlButton btn_mini;
+        private ControlExs.ImageButton btnTopSet;
+        private ControlExs.ImageButton btnSetRight;
+        private AlSkin.AlControl.AlButton.AlButton btn_close;
+        private System.Windows.Forms.Panel plTop;
+
+        private System.ComponentModel.IContainer components = null;
+
+        private bool _frmFlag = false;
+
+        private Graphics g = null;
+
+        private GraphicsPath roundedRect = null;
+
+        private IntPtr mainHandle;
+
+        #region 句柄访问器
+        /// <summary>
+        /// Holds whatever handle a caller assigns. This class never sets it.
+        /// </summary>
+        public IntPtr alvovoMainHandle
+        {
+            get { return mainHandle; }
+            set { mainHandle = value; }
+        }
+        #endregion
+
+        /// <summary>
+        /// Read by btnSetCommand_Click. InitializeComponent uses its own local manager.
+        /// </summary>
+        ComponentResourceManager resources = new ComponentResourceManager(typeof(AlvovoMain2));
+
+        public AlvovoMain2()
+        {
+            InitializeComponent();
+        }
+
+        private void AlvovoMain_Load(object sender, EventArgs e)
+        {
+            ToolTip Allttp = new ToolTip();
+            Allttp.ShowAlways = true;
+            Allttp.SetToolTip(this.btn_close, "关闭");
+            Allttp.SetToolTip(this.btn_mini, "最小化");
+
+            // Created once here and reused to clear the surface on each toggle.
+            g = this.CreateGraphics();
+            roundedRect = NormalPath();
+            // Only pixels inside the path are drawn and take mouse input.
+            this.Region = new Region(roundedRect);
+        }
+
+        private void AlvovoMain_Paint(object sender, PaintEventArgs e)
+        {
+        }
+
+        private void btn_close_Click(object sender, EventArgs e)
+        {
+            // Closing the owner also closes this form, since owned forms close with their owner.
+            this.Owner.Close();
+        }
+
+        private void btn_mini_Click(object sender, EventArgs e)
+        {
+            WindowState = FormWindowState.Minimized;
+        }
+
+        //普通路径
+        private GraphicsPath NormalPath()
+        {
+            // Built from the current Width and Height, so it must run after sizing. At 917x552 the
+            // corners sit at x 103 and 733 and at y 2 and 530, so the shape spans x 103 to 753 and
+            // y 2 to 550 with radius 10. That spans the same width as plTop.
+            GraphicsPath path = new GraphicsPath();
+            path.ClearMarkers();
+
+            //上部边+图片边
+            path.AddArc(103, 2, 20, 20, 180, 90);
+            path.AddArc(this.Width - 184, 2, 20, 20, 270, 90);
+
+            //右
+            path.AddArc(this.Width - 184, this.Height - 22, 20, 20, 360, 90);
+
+            //底
+            path.AddArc(103, this.Height - 22, 20, 20, 90, 90);
+
+            // Joins the four arcs with straight edges.
+            path.CloseAllFigures();
+
+            return path;
+        }
+
+        private GraphicsPath OtherPath()
+        {
+            GraphicsPath path = new GraphicsPath();
+            path.ClearMarkers();
+
+            //上部边+图片边
+            path.AddArc(103, 2, 20, 20, 180, 90);
+            path.AddArc(this.Width - 184, 2, 20, 20, 270, 90);
+
+            //右上边 + 结合部
+            path.AddLine(this.Width - 164, 20, this.Width - 164, 100);
+            path.AddLine(this.Width - 164, 100, this.Width - 21, 100);
+
+            //右上角
+            path.AddArc(this.Width - 21, 100, 20, 20, 270, 90);
+
+            //右边
+            path.AddLine(this.Width - 1, 130, this.Width - 1, 290);
+            //右下角
+            path.AddArc(this.Width - 21, 280, 20, 20, 360, 90);
+            //右结合处
+            path.AddLine(this.Width - 164, 300, this.Width - 21, 300);
+
+            //右-结合
+            path.AddLine(this.Width - 164, 300, this.Width - 164, this.Height - 15);
+            //右下角
+            path.AddArc(this.Width - 184, this.Height - 22, 20, 20, 360, 90);
+
+            //底部边
+            path.AddArc(103, this.Height - 22, 20, 20, 90, 90);
+            //左结合
+            path.AddLine(103, 300, 103, this.Height - 15);
+            path.AddLine(103, 300, 10, 300);
+
+            //左下角
+            path.AddArc(1, 280, 20, 20, 90, 90);
+            //左边框
+            path.AddLine(1, 130, 1, 290);
+
+            //left左上角
+            path.AddArc(1, 100, 20, 20, 180, 90);
+
+            path.AddLine(10, 100, 103, 100);
+            path.CloseAllFigures();
+
+            return path;
+        }
+
+
+
+        /// <summary>
+        /// Each click flips _frmFlag. The true state loads the panel image from the resources
+        /// field.
+        /// </summary>
+        private void btnSetCommand_Click(object sender, EventArgs e)
+        {
+            if (_frmFlag)
+            {
+                _frmFlag = false;
+            }
+            else
+            {
+                _frmFlag = true;
+            }
+            // Wipes the old drawing before the region is reset.
+            g.Clear(this.BackColor);
+            if (_frmFlag)
+            {
+                roundedRect = NormalPath();
+                plTop.BackgroundImage = ((Image)(resources.GetObject("$this.BackgroundImage1")));
+            }
+            else
+            {
+                roundedRect = NormalPath();
+                plTop.BackgroundImage.Dispose();
+            }
+            this.Region = new Region(roundedRect);
+
+        }
+
+        private void btnTopSet_Click(object sender, EventArgs e)
+        {
+            //打开设置窗口
+            AlvovoMySet fms = new AlvovoMySet();
+            // Non-modal, so each click opens another instance.
+            fms.Show();
+        }
+
+        private void btnHelp_Click(object sender, EventArgs e)
+        {
+            AlvovoHelp fh = new AlvovoHelp();
+            fh.Show();
+        }
+
+        private void btnCommandEdit_Click(object sender, EventArgs e)
+        {
+            AlvovoCommandEdit fce = new AlvovoCommandEdit();
+            fce.Show();
+        }
+
+        private void plTop_MouseDown(object sender, MouseEventArgs e)
+        {
+            // Releases the capture the panel took on mouse down so the system move can take over.
+            ReleaseCapture();
+            // 0x112 is WM_SYSCOMMAND. This wParam starts a window move, so dragging plTop drags
+            // the whole borderless window.
+            SendMessage(this.Handle, 0x112, 0xF011, 0);
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Windows Form Designer generated code
+
+        private void InitializeComponent()
+        {
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(AlvovoMain2));
+            this.btnHelp = new ControlExs.ImageButton();
+            this.imageButton2 = new ControlExs.ImageButton();
+            this.imageButtonStop = new ControlExs.ImageButton();
+            this.btnCommandEdit = new ControlExs.ImageButton();
+            this.imageButtonAdd = new ControlExs.ImageButton();
+            this.btnTopSet = new ControlExs.ImageButton();
+            this.btnSetRight = new ControlExs.ImageButton();
+            this.plTop = new System.Windows.Forms.Panel();
+            ((System.ComponentModel.ISupportInitialize)(this.btnHelp)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.imageButton2)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.imageButtonStop)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnCommandEdit)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.imageButtonAdd)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnTopSet)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnSetRight)).BeginInit();
+            this.SuspendLayout();
+            // 
+            // btnHelp
+            // 
+            this.btnHelp.BackColor = System.Drawing.Color.Transparent;
+            this.btnHelp.DialogResult = System.Windows.Forms.DialogResult.None;
+            this.btnHelp.DownImage = ((System.Drawing.Image)(resources.GetObject("btnHelp.DownImage")));
+            this.btnHelp.HoverImage = ((System.Drawing.Image)(resources.GetObject("btnHelp.HoverImage")));
+            this.btnHelp.Location = new System.Drawing.Point(562, 36);
+            this.btnHelp.Name = "btnHelp";
+            this.btnHelp.NormalImage = ((System.Drawing.Image)(resources.GetObject("btnHelp.NormalImage")));
+            this.btnHelp.Size = new System.Drawing.Size(34, 30);
+            this.btnHelp.TabIndex = 53;
+            this.btnHelp.TabStop = false;
+            this.btnHelp.ToolTipText = "帮助";
+            // 
+            // imageButton2
+            // 
+            this.imageButton2.BackColor = System.Drawing.Color.Transparent;
+            this.imageButton2.DialogResult = System.Windows.Forms.DialogResult.None;
+            this.imageButton2.DownImage = ((System.Drawing.Image)(resources.GetObject("imageButton2.DownImage")));
+            this.imageButton2.HoverImage = ((System.Drawing.Image)(resources.GetObject("imageButton2.HoverImage")));
+            this.imageButton2.Location = new System.Drawing.Point(482, 36);
+            this.imageButton2.Name = "imageButton2";
+            this.imageButton2.NormalImage = ((System.Drawing.Image)(resources.GetObject("imageButton2.NormalImage")));
+            this.imageButton2.Size = new System.Drawing.Size(34, 30);
+            this.imageButton2.TabIndex = 52;
+            this.imageButton2.TabStop = false;
+            this.imageButton2.ToolTipText = "自定义";
+            // 
+            // imageButtonStop
+            // 
+            this.imageButtonStop.BackColor = System.Drawing.Color.Transparent;
+            this.imageButtonStop.DialogResult = System.Windows.Forms.DialogResult.None;
+            this.imageButtonStop.DownImage = ((System.Drawing.Image)(resources.GetObject("imageButtonStop.DownImage")));
+            this.imageButtonStop.HoverImage = ((System.Drawing.Image)(resources.GetObject("imageButtonStop.HoverImage")));
+            this.imageButtonStop.Location = new System.Drawing.Point(442, 36);
+            this.imageButtonStop.Name = "imageButtonStop";
+            this.imageButtonStop.NormalImage = ((System.Drawing.Image)(resources.GetObject("imageButtonStop.NormalImage")));
+            this.imageButtonStop.Size = new System.Drawing.Size(34, 30);
+            this.imageButtonStop.TabIndex = 50;
+            this.imageButtonStop.TabStop = false;
+            this.imageButtonStop.ToolTipText = "主页";
+            // 
+            // btnCommandEdit
+            // 
+            this.btnCommandEdit.BackColor = System.Drawing.Color.Transparent;
+            this.btnCommandEdit.DialogResult = System.Windows.Forms.DialogResult.None;
+            this.btnCommandEdit.DownImage = ((System.Drawing.Image)(resources.GetObject("btnCommandEdit.DownImage")));
+            this.btnCommandEdit.HoverImage = ((System.Drawing.Image)(resources.GetObject("btnCommandEdit.HoverImage")));
+            this.btnCommandEdit.Location = new System.Drawing.Point(281, 3);
+            this.btnCommandEdit.Name = "btnCommandEdit";
+            this.btnCommandEdit.NormalImage = ((System.Drawing.Image)(resources.GetObject("btnCommandEdit.NormalImage")));
+            this.btnCommandEdit.Size = new System.Drawing.Size(46, 30);
+            this.btnCommandEdit.TabIndex = 50;
+            this.btnCommandEdit.TabStop = false;
+            this.btnCommandEdit.ToolTipText = "播放";
+            this.btnCommandEdit.Click += new System.EventHandler(this.btnCommandEdit_Click);
+            // 
+            // imageButtonAdd
+            // 
+            this.imageButtonAdd.BackColor = System.Drawing.Color.Transparent;
+            this.imageButtonAdd.DialogResult = System.Windows.Forms.DialogResult.None;
+            this.imageButtonAdd.DownImage = ((System.Drawing.Image)(resources.GetObject("imageButtonAdd.DownImage")));
+            this.imageButtonAdd.HoverImage = ((System.Drawing.Image)(resources.GetObject("imageButtonAdd.HoverImage")));
+            this.imageButtonAdd.Location = new System.Drawing.Point(241, 3);
+            this.imageButtonAdd.Name = "imageButtonAdd";
+            this.imageButtonAdd.NormalImage = ((System.Drawing.Image)(resources.GetObject("imageButtonAdd.NormalImage")));
+            this.imageButtonAdd.Size = new System.Drawing.Size(34, 30);
+            this.imageButtonAdd.TabIndex = 51;
+            this.imageButtonAdd.TabStop = false;
+            this.imageButtonAdd.ToolTipText = "下一首";
+            // 
+            // btnTopSet
+            // 
+            this.btnTopSet.BackColor = System.Drawing.Color.Transparent;
+            this.btnTopSet.DialogResult = System.Windows.Forms.DialogResult.None;
+            this.btnTopSet.DownImage = null;
+            this.btnTopSet.HoverImage = null;
+            this.btnTopSet.Location = new System.Drawing.Point(522, 36);
+            this.btnTopSet.Name = "btnTopSet";
+            this.btnTopSet.NormalImage = null;
+            this.btnTopSet.Size = new System.Drawing.Size(34, 30);
+            this.btnTopSet.TabIndex = 51;
+            this.btnTopSet.TabStop = false;
+            this.btnTopSet.ToolTipText = "设置";
+            // 
+            // btnSetRight
+            // 
+            this.btnSetRight.BackColor = System.Drawing.Color.Transparent;
+            this.btnSetRight.DialogResult = System.Windows.Forms.DialogResult.None;
+            this.btnSetRight.DownImage = null;
+            this.btnSetRight.HoverImage = null;
+            this.btnSetRight.Location = new System.Drawing.Point(553, 153);
+            this.btnSetRight.Name = "btnSetRight";
+            this.btnSetRight.NormalImage = null;
+            this.btnSetRight.Size = new System.Drawing.Size(27, 109);
+            this.btnSetRight.TabIndex = 56;
+            this.btnSetRight.TabStop = false;
+            this.btnSetRight.ToolTipText = "设置";
+            this.btnSetRight.Click += new System.EventHandler(this.btnSetCommand_Click);
+            // 
+            // plTop
+            // 
+            this.plTop.BackColor = System.Drawing.Color.Transparent;
+            this.plTop.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("plTop.BackgroundImage")));
+            this.plTop.Location = new System.Drawing.Point(103, 0);
+            this.plTop.Name = "plTop";
+            this.plTop.Size = new System.Drawing.Size(651, 552);
+            this.plTop.TabIndex = 59;
+            this.plTop.MouseDown += new System.Windows.Forms.MouseEventHandler(this.plTop_MouseDown);
+            // 
+            // AlvovoMain2
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.BackColor = System.Drawing.SystemColors.Control;
+            this.ClientSize = new System.Drawing.Size(917, 552);
+            this.Controls.Add(this.plTop);
+            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
+            this.Name = "AlvovoMain2";
+            this.Text = "AlvovoMain";
+            this.Load += new System.EventHandler(this.AlvovoMain_Load);
+            this.Paint += new System.Windows.Forms.PaintEventHandler(this.AlvovoMain_Paint);
+            ((System.ComponentModel.ISupportInitialize)(this.btnHelp)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.imageButton2)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.imageButtonStop)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnCommandEdit)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.imageButtonAdd)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnTopSet)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnSetRight)).EndInit();
+            this.ResumeLayout(false);
+
+        }
+        #endregion
+    }
+}
