@@ -1,0 +1,167 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+
+namespace Alvovo.Tests
+{
+    /// <summary>
+    /// Starts the program's main window as Program.Main does, on a fresh data folder, and reaches
+    /// its private handlers. A LannerioStart is never closed (closing ends the process): Dispose
+    /// only stops its watcher thread and hides it.
+    /// </summary>
+    public sealed class TestApp : IDisposable
+    {
+        public static readonly string Folder = AppDomain.CurrentDomain.BaseDirectory;
+        public static readonly string Data = Path.Combine(Folder, "dataBase");
+        public readonly LannerioStart Form;
+        public readonly List<string> Messages = new List<string>();
+        private readonly System.Windows.Forms.Timer answerer = new System.Windows.Forms.Timer { Interval = 50 };
+
+        /// <summary>What the next message boxes and dialogs are answered with.</summary>
+        public DialogResult Answer = DialogResult.OK;
+
+        /// <summary>The path the next file dialogs choose, or null to cancel them.</summary>
+        public string FileAnswer;
+
+        public TestApp(bool keyboard = true, Action<string> prepareData = null)
+        {
+            ResetData();
+            if (prepareData != null)
+                prepareData(Data);
+            Environment.SetEnvironmentVariable("ALVOVO_KEYBOARD_ABSENT", keyboard ? null : "1");
+            answerer.Tick += AnswerDialogs;
+            answerer.Start();
+            Form = new LannerioStart();
+            Form.Show();
+            if (keyboard)
+                Pump(() => Get<Thread>(Form, "t") != null);
+            else
+                Pump(() => !Form.Visible);
+        }
+
+        public static void ResetData()
+        {
+            if (Directory.Exists(Data))
+                Directory.Delete(Data, true);
+            Directory.CreateDirectory(Data);
+            foreach (string file in Directory.GetFiles(Path.Combine(Folder, "seed")))
+                File.Copy(file, Path.Combine(Data, Path.GetFileName(file)));
+        }
+
+        public static KeyboardStandIn.Keyboard Keyboard
+        {
+            get { return KeyboardStandIn.Keyboard.Current; }
+        }
+
+        /// <summary>Runs the window's messages until the condition holds (fails after 10 s).</summary>
+        public static void Pump(Func<bool> until, int milliseconds = 10000)
+        {
+            DateTime end = DateTime.Now.AddMilliseconds(milliseconds);
+            while (!until())
+            {
+                Assert.True(DateTime.Now < end, "timed out");
+                Application.DoEvents();
+                Thread.Sleep(10);
+            }
+        }
+
+        /// <summary>Runs the window's messages for a while.</summary>
+        public static void Wait(int milliseconds)
+        {
+            DateTime end = DateTime.Now.AddMilliseconds(milliseconds);
+            Pump(() => DateTime.Now > end);
+        }
+
+        private const BindingFlags All = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly;
+
+        public static T Get<T>(object target, string name)
+        {
+            for (Type type = target.GetType(); ; type = type.BaseType)
+            {
+                FieldInfo field = type.GetField(name, All);
+                if (field != null)
+                    return (T)field.GetValue(target);
+                PropertyInfo property = type.GetProperty(name, All);
+                if (property != null)
+                    return (T)property.GetValue(target);
+            }
+        }
+
+        public static void Set(object target, string name, object value)
+        {
+            Type type = target.GetType();
+            while (type.GetField(name, All) == null)
+                type = type.BaseType;
+            type.GetField(name, All).SetValue(target, value);
+        }
+
+        public static object Call(object target, string name, params object[] args)
+        {
+            Type type = target.GetType();
+            while (type.GetMethod(name, All) == null)
+                type = type.BaseType;
+            MethodInfo method = type.GetMethod(name, All);
+            try
+            {
+                return method.Invoke(target, args);
+            }
+            catch (TargetInvocationException ex)
+            {
+                throw ex.InnerException;
+            }
+        }
+
+        /// <summary>Clicks a handler of the window with empty event arguments.</summary>
+        public void Click(string handler)
+        {
+            Call(Form, handler, Form, EventArgs.Empty);
+        }
+
+        /// <summary>The names on the command library's tiles, in panel order.</summary>
+        public List<string> Tiles()
+        {
+            return Get<Control>(Form, "plCommand").Controls.Cast<Control>().Select(c => c.Text).ToList();
+        }
+
+        public static string Log()
+        {
+            string log = Path.Combine(Folder, "log", DateTime.Now.ToString("yyyy-MM-dd") + ".log");
+            return File.Exists(log) ? File.ReadAllText(log) : string.Empty;
+        }
+
+        /// <summary>Answers message boxes (recording their text) and file dialogs shown by a handler.</summary>
+        private void AnswerDialogs(object sender, EventArgs e)
+        {
+            foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+            {
+                if (!form.Visible)
+                    continue;
+                if (form.GetType().Name == "MessageBoxForm")
+                {
+                    Messages.Add(Get<string>(form, "msgbox_text"));
+                    form.DialogResult = Answer;
+                }
+                if (form.GetType().Name == "DialogForm" && Get<object>(form, "owner") is FileDialog)
+                {
+                    object dialog = Get<object>(form, "owner");
+                    Get<ComboBox>(dialog, "fileNameComboBox").Text = FileAnswer ?? string.Empty;
+                    Call(dialog, FileAnswer == null ? "OnClickCancelButton" : "OnClickOpenSaveButton", null, EventArgs.Empty);
+                }
+            }
+        }
+
+        public void Dispose()
+        {
+            answerer.Stop();
+            Set(Form, "endThread", true);
+            foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f != Form).ToList())
+                form.Dispose();
+            Form.Hide();
+        }
+    }
+}

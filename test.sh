@@ -1,0 +1,13 @@
+#!/usr/bin/env bash
+# Builds the program and its tests, then runs the tests under Mono on a private Xvfb display.
+set -euo pipefail
+cd "$(dirname "$0")"
+dotnet build 001_Alvovo.Tests/Alvovo.Tests.csproj -c Release -v q -nologo
+runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe)
+display=:$((RANDOM % 400 + 100))
+Xvfb "$display" -screen 0 1280x900x24 >/dev/null 2>&1 &
+xvfb=$!
+trap 'kill $xvfb' EXIT
+sleep 1
+cd 001_Alvovo.Tests/bin/Release/net48
+DISPLAY=$display MONO_IOMAP=all mono "$runner" Alvovo.Tests.dll -parallel none -noshadow
