@@ -3,11 +3,14 @@
 set -euo pipefail
 cd "$(dirname "$0")"
 dotnet build 001_Alvovo.Tests/Alvovo.Tests.csproj -c Release -v q -nologo
-runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe)
+runner=~/.nuget/packages/xunit.runner.console/2.9.3/tools/net472
 display=:$((RANDOM % 400 + 100))
 Xvfb "$display" -screen 0 1280x900x24 >/dev/null 2>&1 &
 xvfb=$!
 trap 'kill $xvfb' EXIT
 sleep 1
 cd 001_Alvovo.Tests/bin/Release/net48
-DISPLAY=$display MONO_IOMAP=all mono "$runner" Alvovo.Tests.dll -parallel none -noshadow
+# The runner sits beside the tests and keeps them in its own application domain, so that the
+# program finds its data folder beside itself as it does when started.
+cp "$runner"/*.dll "$runner"/xunit.console.exe .
+DISPLAY=$display MONO_IOMAP=all mono xunit.console.exe Alvovo.Tests.dll -parallel none -noappdomain

@@ -128,6 +128,20 @@ namespace Alvovo.Tests
             return Get<Control>(Form, "plCommand").Controls.Cast<Control>().Select(c => c.Text).ToList();
         }
 
+        /// <summary>Puts an xdg-open first on PATH that records what it is asked to open, in the returned file.</summary>
+        public static string FakeOpener()
+        {
+            string bin = Path.Combine(Folder, "fakebin");
+            string opened = Path.Combine(bin, "opened.txt");
+            Directory.CreateDirectory(bin);
+            File.Delete(opened);
+            File.WriteAllText(Path.Combine(bin, "xdg-open"), "#!/bin/sh\necho \"$@\" >> '" + opened + "'\n");
+            System.Diagnostics.Process.Start("chmod", "+x " + Path.Combine(bin, "xdg-open")).WaitForExit();
+            if (!Environment.GetEnvironmentVariable("PATH").StartsWith(bin))
+                Environment.SetEnvironmentVariable("PATH", bin + ":" + Environment.GetEnvironmentVariable("PATH"));
+            return opened;
+        }
+
         public static string Log()
         {
             string log = Path.Combine(Folder, "log", DateTime.Now.ToString("yyyy-MM-dd") + ".log");
@@ -158,10 +172,16 @@ namespace Alvovo.Tests
         public void Dispose()
         {
             answerer.Stop();
+            // The watcher clears endThread when it starts, so it is also made a background thread.
             Set(Form, "endThread", true);
+            Thread watcher = Get<Thread>(Form, "t");
+            if (watcher != null)
+                watcher.IsBackground = true;
             foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f != Form).ToList())
                 form.Dispose();
             Form.Hide();
+            // Threads the window started (ShowChildAfter) wait for it to run their Invoke.
+            Wait(300);
         }
     }
 }

@@ -253,49 +253,49 @@ namespace Alvovo
             // 
             // rbMacro
             // 
-            this.rbMacro.AutoSize = true;
             this.rbMacro.Location = new System.Drawing.Point(90, 58);
             this.rbMacro.Name = "rbMacro";
+            this.rbMacro.Size = new System.Drawing.Size(78, 20);
             this.rbMacro.Text = "按键宏";
             this.rbMacro.CheckedChanged += new System.EventHandler(this.rbType_CheckedChanged);
             // 
             // rbText
             // 
-            this.rbText.AutoSize = true;
             this.rbText.Location = new System.Drawing.Point(170, 58);
             this.rbText.Name = "rbText";
+            this.rbText.Size = new System.Drawing.Size(78, 20);
             this.rbText.Text = "文本";
             this.rbText.CheckedChanged += new System.EventHandler(this.rbType_CheckedChanged);
             // 
             // rbMouse
             // 
-            this.rbMouse.AutoSize = true;
             this.rbMouse.Location = new System.Drawing.Point(250, 58);
             this.rbMouse.Name = "rbMouse";
+            this.rbMouse.Size = new System.Drawing.Size(78, 20);
             this.rbMouse.Text = "鼠标";
             this.rbMouse.CheckedChanged += new System.EventHandler(this.rbType_CheckedChanged);
             // 
             // rbMedia
             // 
-            this.rbMedia.AutoSize = true;
             this.rbMedia.Location = new System.Drawing.Point(90, 84);
             this.rbMedia.Name = "rbMedia";
+            this.rbMedia.Size = new System.Drawing.Size(78, 20);
             this.rbMedia.Text = "多媒体";
             this.rbMedia.CheckedChanged += new System.EventHandler(this.rbType_CheckedChanged);
             // 
             // rbOpen
             // 
-            this.rbOpen.AutoSize = true;
             this.rbOpen.Location = new System.Drawing.Point(170, 84);
             this.rbOpen.Name = "rbOpen";
+            this.rbOpen.Size = new System.Drawing.Size(78, 20);
             this.rbOpen.Text = "快速打开";
             this.rbOpen.CheckedChanged += new System.EventHandler(this.rbType_CheckedChanged);
             // 
             // rbHotkey
             // 
-            this.rbHotkey.AutoSize = true;
             this.rbHotkey.Location = new System.Drawing.Point(250, 84);
             this.rbHotkey.Name = "rbHotkey";
+            this.rbHotkey.Size = new System.Drawing.Size(78, 20);
             this.rbHotkey.Text = "热键";
             this.rbHotkey.CheckedChanged += new System.EventHandler(this.rbType_CheckedChanged);
             // 

@@ -8,7 +8,7 @@ using System.Drawing.Drawing2D;
 using System.IO;
 using System.Linq;
 using System.Media;
-using System.Net;
+using System.Security;
 using System.Text;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
@@ -245,25 +245,29 @@ namespace Alvovo
         public static string WriteFile(List<string> text)
         {
             string folder = IsHighSystemVersion()
-                ? Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\G10XDriver\\Template\\"
-                : AppDomain.CurrentDomain.BaseDirectory + "Template\\";
-            string page = File.ReadAllText(folder + "G键命令打印模版.html", Encoding.UTF8);
+                ? Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "G10XDriver", "Template")
+                : Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Template");
+            string page = File.ReadAllText(Path.Combine(folder, "G键命令打印模版.html"), Encoding.UTF8);
             for (int i = 0; i < 12; i++)
-                page = page.Replace("{G" + (i + 1) + "}", WebUtility.HtmlEncode(text[i]));
-            page = page.Replace("{MODE}", WebUtility.HtmlEncode(text[12]));
-            string path = folder + "G键命令打印.html";
+                page = page.Replace("{G" + (i + 1) + "}", SecurityElement.Escape(text[i]));
+            page = page.Replace("{MODE}", SecurityElement.Escape(text[12]));
+            string path = Path.Combine(folder, "G键命令打印.html");
             File.WriteAllText(path, page, new UTF8Encoding(false));
             return path;
         }
 
         /// <summary>
-        /// Opens a page, file, folder or web address with the system's program for it.
+        /// Opens a page, file, folder or web address with the system's program for it (xdg-open
+        /// where Process.Start cannot hand a document to one).
         /// </summary>
         public void OPenIE(string path)
         {
             try
             {
-                Process.Start(path);
+                if (Environment.OSVersion.Platform == PlatformID.Unix)
+                    Process.Start("xdg-open", "\"" + path + "\"");
+                else
+                    Process.Start(path);
             }
             catch (Exception ex)
             {

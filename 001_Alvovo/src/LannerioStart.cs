@@ -187,6 +187,7 @@ namespace Alvovo
                     File.Copy(AppDomain.CurrentDomain.BaseDirectory + "Template\\G键命令打印模版.html", targetFile, true);
                 }
             }
+            LoadLauguage();
             AddImage();
             // System.Timers.Timer starts as soon as Enabled is set. The Elapsed handlers attached
             // a few lines later only miss ticks that fall before that.

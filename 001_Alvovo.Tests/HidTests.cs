@@ -1,0 +1,120 @@
+using ControlExs;
+using GenericHid;
+using HIDClass.Entity;
+using System.IO;
+using System.Windows.Forms;
+using Xunit;
+
+namespace Alvovo.Tests
+{
+    public class HidTests
+    {
+        /// <summary>Adds the profile "work", whose keys are M1 G1 (text) and M2 G12 (a web address).</summary>
+        public static void WorkProfile(string data)
+        {
+            DataTests.TwoCommands(data);
+            File.WriteAllText(Path.Combine(data, "work.xml"), "<Root RelatedPic=\"" + DataTests.Pic + "\" RelatedApp=\"no-such-program\" IsLockApp=\"0\" RelatedAppPath=\"/usr/bin/no-such-program\">" +
+                "<Cmd Name=\"签名\" Type=\"2\" Mode=\"0\" GNumber=\"0\"><Content>此致敬礼，张三</Content></Cmd>" +
+                "<Cmd Name=\"签名\" Type=\"2\" Mode=\"1\" GNumber=\"1\"><Content>此致敬礼，张三</Content></Cmd>" +
+                "<Cmd Name=\"网站\" Type=\"5\" Mode=\"2\" GNumber=\"12\"><Content>https://example.org/a/long/path</Content></Cmd></Root>");
+        }
+
+        public static void SelectWork(TestApp app)
+        {
+            TestApp.Call(app.Form, "ConfigTwo_MouseDown", TestApp.Get<PictureBoxEx>(app.Form, "ConfigTwo"), new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+            TestApp.Pump(() => TestApp.Keyboard.Assignments().Count == 2 && !TestApp.Get<PictureBox>(app.Form, "picturePro").Visible);
+        }
+
+        [Fact]
+        public void StartWithTheKeyboardSyncsAndLoadsTheDefaultProfile()
+        {
+            using (TestApp app = new TestApp(prepareData: DataTests.TwoCommands))
+            {
+                Assert.True(app.Form.hid._isSyncEnd);
+                Assert.Same(TestApp.Get<PictureBoxEx>(app.Form, "ConfigOne"), app.Form.picEx);
+                Assert.Equal(new[] { "问候", "主页" }, app.Tiles());
+                Assert.True(TestApp.Get<System.Threading.Thread>(app.Form, "t").IsAlive);
+                TestApp.Pump(() => TestApp.Keyboard.Mode == 1);
+            }
+        }
+
+        [Fact]
+        public void StartWithoutTheKeyboardShowsNotFoundUnderHelpMinimiseAndClose()
+        {
+            using (TestApp app = new TestApp(keyboard: false))
+            {
+                Assert.False(app.Form.hid.isDeviceDetected);
+                Control picBackImage = TestApp.Get<Control>(app.Form, "picBackImage");
+                Assert.Equal(3, app.Form.Controls.GetChildIndex(picBackImage));
+                foreach (string name in new[] { "btnHelp", "btn_close", "btn_mini" })
+                    Assert.True(app.Form.Controls.GetChildIndex(TestApp.Get<Control>(app.Form, name)) < 3);
+            }
+        }
+
+        [Fact]
+        public void ModeButtonsSelectTheKeyboardsMode()
+        {
+            using (TestApp app = new TestApp())
+            {
+                app.Click("btnThree_Click");
+                TestApp.Pump(() => TestApp.Keyboard.Mode == 3);
+                app.Click("btnTwo_Click");
+                TestApp.Pump(() => TestApp.Keyboard.Mode == 2);
+                app.Click("btnOne_Click");
+                TestApp.Pump(() => TestApp.Keyboard.Mode == 1);
+            }
+        }
+
+        [Fact]
+        public void ProfileSwitchPushesEveryKeyWithProgress()
+        {
+            using (TestApp app = new TestApp(prepareData: WorkProfile))
+            {
+                SelectWork(app);
+                Assert.Equal(new[] { "1 1 2 此致敬礼，张三", "2 12 5 https://example.org/a/long/path" }, TestApp.Keyboard.Assignments());
+                Assert.Equal("100%", TestApp.Get<Label>(app.Form, "lbPro").Text);
+                Assert.True(TestApp.Get<PictureBoxEx>(app.Form, "ConfigOne").Enabled);
+                Assert.Equal("dataBase|work", File.ReadAllText(Path.Combine(TestApp.Data, "DefaultConfig.txt")));
+            }
+        }
+
+        [Fact]
+        public void GKeyPressesPasteTextOpenAddressesAndLogTheRest()
+        {
+            string opened = TestApp.FakeOpener();
+            using (TestApp app = new TestApp(prepareData: WorkProfile))
+            {
+                SelectWork(app);
+                Clipboard.Clear();
+                TestApp.Keyboard.Press(1, 1);
+                TestApp.Pump(() => Clipboard.GetText() == "此致敬礼，张三");
+                TestApp.Keyboard.Press(2, 12);
+                TestApp.Pump(() => File.Exists(opened) && File.ReadAllText(opened).Contains("https://example.org/a/long/path"));
+                TestApp.Keyboard.Press(3, 5);
+                TestApp.Pump(() => TestApp.Log().Contains("G键:0,3,5"));
+            }
+        }
+
+        [Fact]
+        public void AnAssignmentLongerThanOneReportSurvivesTheRoundTrip()
+        {
+            HIDCommonClass hid = new HIDCommonClass();
+            bool announced = false;
+            hid.HaveReceiveDateEventByte += data => announced = true;
+            hid.ExitfindMyDevice();
+            TestApp.Pump(() => announced);
+            CmdWholeEntity sent = new CmdWholeEntity { cmdName = "长文本", cmdType = 2, mode = 3, gNumber = 7 };
+            sent.CmdContent.Add(new CmdContentEntity { Content = "第一行 line one, 第二行 line two" });
+            bool acknowledged = false;
+            hid.HaveReceiveDateEvent += entity => acknowledged |= entity.CmdID == 2 && entity.Gnumber == 1;
+            hid.SendDataToDevice(sent);
+            TestApp.Pump(() => acknowledged);
+            hid.SetDataOut(new byte[] { 6, 4, 1, 0, 0, 0, 0, 0 });
+            TestApp.Pump(() => hid._isSyncEnd);
+            CmdWholeEntity read = Assert.Single(hid.liGCmdWholeEntity);
+            Assert.Equal(new[] { 3, 7, 2 }, new[] { read.mode, read.gNumber, read.cmdType });
+            Assert.Equal("第一行 line one, 第二行 line two", read.CmdContent[0].Content);
+            Assert.True(hid.licmdContent.Count > 1);
+        }
+    }
+}
