@@ -25,12 +25,17 @@ namespace Alvovo.Tests
         /// <summary>What the next message boxes and dialogs are answered with.</summary>
         public DialogResult Answer = DialogResult.OK;
 
+        /// <summary>Called once for each of the program's own dialogs while it is shown.</summary>
+        public Action<Form> OnDialog;
+        private readonly HashSet<Form> handled = new HashSet<Form>();
+
         /// <summary>The path the next file dialogs choose, or null to cancel them.</summary>
         public string FileAnswer;
 
-        public TestApp(bool keyboard = true, Action<string> prepareData = null)
+        public TestApp(bool keyboard = true, Action<string> prepareData = null, bool keepData = false)
         {
-            ResetData();
+            if (!keepData)
+                ResetData();
             if (prepareData != null)
                 prepareData(Data);
             Environment.SetEnvironmentVariable("ALVOVO_KEYBOARD_ABSENT", keyboard ? null : "1");
@@ -122,6 +127,14 @@ namespace Alvovo.Tests
             Call(Form, handler, Form, EventArgs.Empty);
         }
 
+        /// <summary>A left press on the library tile with that name, which selects it.</summary>
+        public ControlExs.ImageButton PressTile(string name)
+        {
+            ControlExs.ImageButton tile = Get<Control>(Form, "plCommand").Controls.Cast<ControlExs.ImageButton>().First(c => c.Text == name);
+            Call(Form, "imageButton_MouseDown", tile, new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
+            return tile;
+        }
+
         /// <summary>The names on the command library's tiles, in panel order.</summary>
         public List<string> Tiles()
         {
@@ -160,6 +173,8 @@ namespace Alvovo.Tests
                     Messages.Add(Get<string>(form, "msgbox_text"));
                     form.DialogResult = Answer;
                 }
+                if (form.GetType().Assembly == typeof(LannerioStart).Assembly && form.Modal && OnDialog != null && handled.Add(form))
+                    form.BeginInvoke(OnDialog, form);
                 if (form.GetType().Name == "DialogForm" && Get<object>(form, "owner") is FileDialog)
                 {
                     object dialog = Get<object>(form, "owner");
