@@ -192,8 +192,9 @@ namespace Alvovo.Tests
             Thread watcher = Get<Thread>(Form, "t");
             if (watcher != null)
                 watcher.IsBackground = true;
+            Set(Form, "_openFlag", false);
             foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f != Form).ToList())
-                form.Dispose();
+                form.Hide();
             Form.Hide();
             // Threads the window started (ShowChildAfter) wait for it to run their Invoke.
             Wait(300);
