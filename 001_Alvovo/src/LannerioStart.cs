@@ -2299,7 +2299,7 @@ namespace Alvovo
                 XmlNode xn = xmlDoc.SelectSingleNode("//Root");
                 if (xn.Attributes["RelatedAppPath"] != null)
                 {
-                    string reAppPath = xn.Attributes["RelatedAppPath"].Value.ToString();
+                    string reApp = xn.Attributes["RelatedApp"].Value.ToString();
                     string fileString = Path.GetFileNameWithoutExtension(UserConfig);
                     string reString = xn.Attributes["RelatedPic"].Value.ToString();
                     byte[] arr = System.Convert.FromBase64String(reString);
@@ -2333,31 +2333,31 @@ namespace Alvovo
                     {
                         if (ConfigTwo.NormalImage == null)
                         {
-                            SetPicValue(ConfigTwo, bmp, fileString, reAppPath);
+                            SetPicValue(ConfigTwo, bmp, fileString, reApp);
                         }
                         else if (ConfigThree.NormalImage == null)
                         {
-                            SetPicValue(ConfigThree, bmp, fileString, reAppPath);
+                            SetPicValue(ConfigThree, bmp, fileString, reApp);
                         }
                         else if (ConfigFour.NormalImage == null)
                         {
-                            SetPicValue(ConfigFour, bmp, fileString, reAppPath);
+                            SetPicValue(ConfigFour, bmp, fileString, reApp);
                         }
                         else if (ConfigFive.NormalImage == null)
                         {
-                            SetPicValue(ConfigFive, bmp, fileString, reAppPath);
+                            SetPicValue(ConfigFive, bmp, fileString, reApp);
                         }
                         else if (ConfigSix.NormalImage == null)
                         {
-                            SetPicValue(ConfigSix, bmp, fileString, reAppPath);
+                            SetPicValue(ConfigSix, bmp, fileString, reApp);
                         }
                         else if (ConfigSeven.NormalImage == null)
                         {
-                            SetPicValue(ConfigSeven, bmp, fileString, reAppPath);
+                            SetPicValue(ConfigSeven, bmp, fileString, reApp);
                         }
                         else if (ConfigEight.NormalImage == null)
                         {
-                            SetPicValue(ConfigEight, bmp, fileString, reAppPath);
+                            SetPicValue(ConfigEight, bmp, fileString, reApp);
                         }
                         else
                         {
@@ -2370,7 +2370,7 @@ namespace Alvovo
                         {
                             if (ConfigTwo.Tag.ToString() == fileString)
                             {
-                                SetPicValue(ConfigTwo, bmp, fileString, reAppPath);
+                                SetPicValue(ConfigTwo, bmp, fileString, reApp);
                                 return;
                             }
                         }
@@ -2378,7 +2378,7 @@ namespace Alvovo
                         {
                             if (ConfigThree.Tag.ToString() == fileString)
                             {
-                                SetPicValue(ConfigThree, bmp, fileString, reAppPath);
+                                SetPicValue(ConfigThree, bmp, fileString, reApp);
                                 return;
                             }
                         }
@@ -2386,7 +2386,7 @@ namespace Alvovo
                         {
                             if (ConfigFour.Tag.ToString() == fileString)
                             {
-                                SetPicValue(ConfigFour, bmp, fileString, reAppPath);
+                                SetPicValue(ConfigFour, bmp, fileString, reApp);
                                 return;
                             }
                         }
@@ -2394,7 +2394,7 @@ namespace Alvovo
                         {
                             if (ConfigFive.Tag.ToString() == fileString)
                             {
-                                SetPicValue(ConfigFive, bmp, fileString, reAppPath);
+                                SetPicValue(ConfigFive, bmp, fileString, reApp);
                                 return;
                             }
                         }
@@ -2402,7 +2402,7 @@ namespace Alvovo
                         {
                             if (ConfigSix.Tag.ToString() == fileString)
                             {
-                                SetPicValue(ConfigSix, bmp, fileString, reAppPath);
+                                SetPicValue(ConfigSix, bmp, fileString, reApp);
                                 return;
                             }
                         }
@@ -2410,7 +2410,7 @@ namespace Alvovo
                         {
                             if (ConfigSeven.Tag.ToString() == fileString)
                             {
-                                SetPicValue(ConfigSeven, bmp, fileString, reAppPath);
+                                SetPicValue(ConfigSeven, bmp, fileString, reApp);
                                 return;
                             }
                         }
@@ -2418,7 +2418,7 @@ namespace Alvovo
                         {
                             if (ConfigEight.Tag.ToString() == fileString)
                             {
-                                SetPicValue(ConfigEight, bmp, fileString, reAppPath);
+                                SetPicValue(ConfigEight, bmp, fileString, reApp);
                                 return;
                             }
                         }
