@@ -10,7 +10,7 @@ namespace Alvovo.Tests
     public class CommandTests
     {
         /// <summary>Fills the command editor and presses one of its buttons.</summary>
-        public static Action<Form> Edit(string name, string type, string content, string button = "btnSure_Click")
+        internal static Action<Form> Edit(string name, string type, string content, string button = "btnSure_Click")
         {
             return form =>
             {

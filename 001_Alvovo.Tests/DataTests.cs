@@ -12,7 +12,7 @@ namespace Alvovo.Tests
         public static readonly string Pic = Convert.ToBase64String(File.ReadAllBytes(Path.Combine(TestApp.Folder, "pic.png")));
 
         /// <summary>Writes the default profile with a text and an open command assigned to G2 and G9 of M1.</summary>
-        public static void TwoCommands(string data)
+        internal static void TwoCommands(string data)
         {
             File.WriteAllText(Path.Combine(data, "dataBase.xml"), "<Root>" +
                 "<Cmd Name=\"问候\" Type=\"2\" Mode=\"0\" GNumber=\"0\"><Content>你好，世界</Content></Cmd>" +

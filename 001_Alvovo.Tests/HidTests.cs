@@ -10,7 +10,7 @@ namespace Alvovo.Tests
     public class HidTests
     {
         /// <summary>Adds the profile "work", whose keys are M1 G1 (text) and M2 G12 (a web address).</summary>
-        public static void WorkProfile(string data)
+        internal static void WorkProfile(string data)
         {
             DataTests.TwoCommands(data);
             File.WriteAllText(Path.Combine(data, "work.xml"), "<Root RelatedPic=\"" + DataTests.Pic + "\" RelatedApp=\"no-such-program\" IsLockApp=\"0\" RelatedAppPath=\"/usr/bin/no-such-program\">" +
@@ -19,7 +19,7 @@ namespace Alvovo.Tests
                 "<Cmd Name=\"网站\" Type=\"5\" Mode=\"2\" GNumber=\"12\"><Content>https://example.org/a/long/path</Content></Cmd></Root>");
         }
 
-        public static void SelectWork(TestApp app)
+        internal static void SelectWork(TestApp app)
         {
             TestApp.Call(app.Form, "ConfigTwo_MouseDown", TestApp.Get<PictureBoxEx>(app.Form, "ConfigTwo"), new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
             TestApp.Pump(() => TestApp.Keyboard.Assignments().Count == 2 && !TestApp.Get<PictureBox>(app.Form, "picturePro").Visible);

@@ -195,6 +195,9 @@ namespace Alvovo.Tests
             Set(Form, "_openFlag", false);
             foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f != Form).ToList())
                 form.Hide();
+            // Mono's finalizer of a form left with an owner fails at the end of the run.
+            foreach (Form form in Application.OpenForms.Cast<Form>().Concat(handled))
+                GC.SuppressFinalize(form);
             Form.Hide();
             // Threads the window started (ShowChildAfter) wait for it to run their Invoke.
             Wait(300);

@@ -141,6 +141,7 @@ namespace Alvovo
                 xmlDoc.Load(path);
                 XmlNode xn = xmlDoc.SelectSingleNode("//VoiceStatus");
                 // Only 1 turns sound on; any other integer selects off.
+                isOpenVoice = int.Parse(xn.InnerText) == 1 ? 1 : 0;
                 if (int.Parse(xn.InnerText) == 1)
                 {
                     this.rdOpen.Checked = true;
@@ -430,7 +431,7 @@ namespace Alvovo
                 XmlDocument xmlDoc = new XmlDocument();
                 xmlDoc.Load(path);
                 XmlNode xn = xmlDoc.SelectSingleNode("//VoiceStatus");
-                // This writes the voice state kept by the radio-button click handlers.
+                // This writes the voice state read by LoadConfig and changed by the radio-button click handlers.
                 xn.InnerText = isOpenVoice.ToString();
 
                 xn = xmlDoc.SelectSingleNode("//ModeOne");
