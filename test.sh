@@ -13,4 +13,9 @@ cd 001_Alvovo.Tests/bin/Release/net48
 # The runner sits beside the tests and keeps them in its own application domain, so that the
 # program finds its data folder beside itself as it does when started.
 cp "$runner"/*.dll "$runner"/xunit.console.exe .
-DISPLAY=$display MONO_IOMAP=all mono xunit.console.exe Alvovo.Tests.dll -parallel none -noappdomain
+status=0
+DISPLAY=$display MONO_IOMAP=all mono xunit.console.exe Alvovo.Tests.dll -parallel none -noappdomain | tee runner.log || status=$?
+summary=$(grep -o 'Total: [0-9]*, Errors: [0-9]*, Failed: [0-9]*, Skipped: [0-9]*' runner.log | tail -1 | tr -dc '0-9,' | tr ',' ' ')
+read -r total errors failed skipped <<< "$summary"
+echo "tests: $((total - errors - failed - skipped)) passed, $((errors + failed)) failed"
+exit $status

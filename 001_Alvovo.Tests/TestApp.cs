@@ -28,6 +28,7 @@ namespace Alvovo.Tests
         /// <summary>Called once for each of the program's own dialogs while it is shown.</summary>
         public Action<Form> OnDialog;
         private readonly HashSet<Form> handled = new HashSet<Form>();
+        private readonly HashSet<Form> seen = new HashSet<Form>();
 
         /// <summary>The path the next file dialogs choose, or null to cancel them.</summary>
         public string FileAnswer;
@@ -166,6 +167,7 @@ namespace Alvovo.Tests
         {
             foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
             {
+                seen.Add(form);
                 if (!form.Visible)
                     continue;
                 if (form.GetType().Name == "MessageBoxForm")
@@ -196,7 +198,7 @@ namespace Alvovo.Tests
             foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f != Form).ToList())
                 form.Hide();
             // Mono's finalizer of a form left with an owner fails at the end of the run.
-            foreach (Form form in Application.OpenForms.Cast<Form>().Concat(handled))
+            foreach (Form form in Application.OpenForms.Cast<Form>().Concat(seen))
                 GC.SuppressFinalize(form);
             Form.Hide();
             // Threads the window started (ShowChildAfter) wait for it to run their Invoke.
