@@ -150,7 +150,6 @@ namespace GenericHid
             }
             for (int i = 5; i < 8 && data[i] != 0; i++)
                 readingContent.Add(data[i]);
-            entity.Content = Encoding.UTF8.GetString(data, 5, 3).TrimEnd('\0');
             whole.CmdContent[0].Content = Encoding.UTF8.GetString(readingContent.ToArray());
         }
 
