@@ -19,10 +19,13 @@ namespace Alvovo.Tests
                 "<Cmd Name=\"网站\" Type=\"5\" Mode=\"2\" GNumber=\"12\"><Content>https://example.org/a/long/path</Content></Cmd></Root>");
         }
 
-        internal static void SelectWork(TestApp app)
+        internal static void SelectWork(TestApp app, int keys = 2)
         {
             TestApp.Call(app.Form, "ConfigTwo_MouseDown", TestApp.Get<PictureBoxEx>(app.Form, "ConfigTwo"), new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
-            TestApp.Pump(() => TestApp.Keyboard.Assignments().Count == 2 && !TestApp.Get<PictureBox>(app.Form, "picturePro").Visible);
+            // The push can end before the window has run its progress updates, which first disable
+            // the profile tiles and show a percentage, then enable them again: wait for both.
+            TestApp.Pump(() => TestApp.Keyboard.Assignments().Count == keys && TestApp.Get<Label>(app.Form, "lbPro").Text.EndsWith("%")
+                && TestApp.Get<PictureBoxEx>(app.Form, "ConfigOne").Enabled);
         }
 
         [Fact]
@@ -73,23 +76,29 @@ namespace Alvovo.Tests
                 SelectWork(app);
                 Assert.Equal(new[] { "1 1 2 此致敬礼，张三", "2 12 5 https://example.org/a/long/path" }, TestApp.Keyboard.Assignments());
                 Assert.Equal("100%", TestApp.Get<Label>(app.Form, "lbPro").Text);
-                Assert.True(TestApp.Get<PictureBoxEx>(app.Form, "ConfigOne").Enabled);
                 Assert.Equal("dataBase|work", File.ReadAllText(Path.Combine(TestApp.Data, "DefaultConfig.txt")));
             }
         }
 
         [Fact]
-        public void GKeyPressesPasteTextOpenAddressesAndLogTheRest()
+        public void GKeyPressesPasteTextOpenAddressesAndFoldersAndLogTheRest()
         {
             string opened = TestApp.FakeOpener();
-            using (TestApp app = new TestApp(prepareData: WorkProfile))
+            using (TestApp app = new TestApp(prepareData: data =>
             {
-                SelectWork(app);
+                WorkProfile(data);
+                File.WriteAllText(Path.Combine(data, "work.xml"), File.ReadAllText(Path.Combine(data, "work.xml")).Replace("</Root>",
+                    "<Cmd Name=\"文件夹\" Type=\"5\" Mode=\"1\" GNumber=\"11\"><Content>" + data + "</Content></Cmd></Root>"));
+            }))
+            {
+                SelectWork(app, 3);
                 Clipboard.Clear();
                 TestApp.Keyboard.Press(1, 1);
                 TestApp.Pump(() => Clipboard.GetText() == "此致敬礼，张三");
                 TestApp.Keyboard.Press(2, 12);
                 TestApp.Pump(() => File.Exists(opened) && File.ReadAllText(opened).Contains("https://example.org/a/long/path"));
+                TestApp.Keyboard.Press(1, 11);
+                TestApp.Pump(() => File.ReadAllText(opened).Contains(TestApp.Data));
                 TestApp.Keyboard.Press(3, 5);
                 TestApp.Pump(() => TestApp.Log().Contains("G键:0,3,5"));
             }
@@ -98,6 +107,7 @@ namespace Alvovo.Tests
         [Fact]
         public void AnAssignmentLongerThanOneReportSurvivesTheRoundTrip()
         {
+            TestApp.ResetData();
             HIDCommonClass hid = new HIDCommonClass();
             bool announced = false;
             hid.HaveReceiveDateEventByte += data => announced = true;

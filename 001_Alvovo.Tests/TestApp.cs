@@ -57,6 +57,8 @@ namespace Alvovo.Tests
             Directory.CreateDirectory(Data);
             foreach (string file in Directory.GetFiles(Path.Combine(Folder, "seed")))
                 File.Copy(file, Path.Combine(Data, Path.GetFileName(file)));
+            // The keyboard starts empty too.
+            File.Delete(KeyboardStandIn.Keyboard.MemoryFile());
         }
 
         public static KeyboardStandIn.Keyboard Keyboard

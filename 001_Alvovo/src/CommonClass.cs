@@ -2,6 +2,7 @@ using GenericHid;
 using HIDClass.Entity;
 using System;
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.Diagnostics;
 using System.Drawing;
 using System.Drawing.Drawing2D;
@@ -257,17 +258,30 @@ namespace Alvovo
         }
 
         /// <summary>
-        /// Opens a page, file, folder or web address with the system's program for it (xdg-open
-        /// where Process.Start cannot hand a document to one).
+        /// Runs a program file, and opens a page, document, folder or web address with the
+        /// system's program for it (xdg-open on Linux, where Process.Start refuses all but programs).
         /// </summary>
         public void OPenIE(string path)
         {
             try
             {
-                if (Environment.OSVersion.Platform == PlatformID.Unix)
-                    Process.Start("xdg-open", "\"" + path + "\"");
-                else
+                if (Environment.OSVersion.Platform != PlatformID.Unix)
+                {
                     Process.Start(path);
+                    return;
+                }
+                try
+                {
+                    if (File.Exists(path))
+                    {
+                        Process.Start(path);
+                        return;
+                    }
+                }
+                catch (Win32Exception)
+                {
+                }
+                Process.Start("xdg-open", "\"" + path + "\"");
             }
             catch (Exception ex)
             {

@@ -362,7 +362,8 @@ namespace Alvovo
                 else if (entity.CmdDetail == 5 && entity.Mode != 0)
                 {
                     // Detail 5 opens the stored content: URLs go to the browser, and existing
-                    // files or folders go to Process.Start. A path that exists neither as file nor
+                    // files or folders go to OPenIE too, which runs a program and opens the rest
+                    // with the system's program for it. A path that exists neither as file nor
                     // folder is only logged.
                     MethodInvoker action = () =>
                     {
@@ -373,7 +374,7 @@ namespace Alvovo
                         else
                         {
                             if (File.Exists(temp.CmdContent[0].Content) || Directory.Exists(temp.CmdContent[0].Content))
-                                Process.Start(temp.CmdContent[0].Content);
+                                commonClass.OPenIE(temp.CmdContent[0].Content);
                             else
                                 GenericHid.HIDCommonClass.WriteInLog("打开文件或文件夹不存在", 0);
                         }

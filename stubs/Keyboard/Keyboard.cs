@@ -1,7 +1,10 @@
-// Stand-in for the keyboard with twelve G keys: it keeps its assignments in memory and answers
-// the 8-byte reports of the HID protocol (see README) from a thread of its own.
+// Stand-in for the keyboard with twelve G keys: it keeps its assignments in a file, as the
+// keyboard keeps them in its memory across a restart, and answers the 8-byte reports of the HID
+// protocol (see README) from a thread of its own.
 // Settings: ALVOVO_KEYBOARD_ABSENT=1 makes it absent; ALVOVO_KEYBOARD_KEYS names a text file
-// whose appended lines "mode g" press G keys. It writes what it receives to standard output.
+// whose appended lines "mode g" press G keys; ALVOVO_KEYBOARD_MEMORY names the file of its
+// assignments (keyboard.txt in the program's folder when unset). It writes what it receives to
+// standard output.
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
@@ -38,9 +41,28 @@ namespace KeyboardStandIn
             return Current;
         }
 
-        /// <summary>Starts the keyboard's thread, which first announces the keyboard.</summary>
+        /// <summary>The file of the stored assignments, one "mode g type base64-content" a line.</summary>
+        public static string MemoryFile()
+        {
+            string path = Environment.GetEnvironmentVariable("ALVOVO_KEYBOARD_MEMORY");
+            return string.IsNullOrEmpty(path) ? Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "keyboard.txt") : path;
+        }
+
+        /// <summary>Reads the stored assignments back and starts the keyboard's thread, which first announces the keyboard.</summary>
         public void Open()
         {
+            lock (stored)
+            {
+                stored.Clear();
+                if (File.Exists(MemoryFile()))
+                    foreach (string line in File.ReadAllLines(MemoryFile()))
+                    {
+                        string[] parts = line.Split(' ');
+                        if (parts.Length == 4)
+                            stored[int.Parse(parts[0]) << 8 | int.Parse(parts[1])] =
+                                new[] { byte.Parse(parts[2]) }.Concat(Convert.FromBase64String(parts[3])).ToArray();
+                    }
+            }
             Thread thread = new Thread(Run) { IsBackground = true, Name = "keyboard" };
             thread.Start();
             string keys = Environment.GetEnvironmentVariable("ALVOVO_KEYBOARD_KEYS");
@@ -103,7 +125,10 @@ namespace KeyboardStandIn
                     break;
                 case 9:
                     lock (stored)
+                    {
                         stored.Clear();
+                        Save();
+                    }
                     Send(6, 3, 0, 0, 9, 0, 0, 0);
                     break;
                 case 1:
@@ -132,9 +157,19 @@ namespace KeyboardStandIn
             if (receivedLength < receiving.Length - 1)
                 return;
             lock (stored)
+            {
                 stored[storingMode << 8 | storingKey] = receiving;
+                Save();
+            }
             receiving = null;
             Send(6, 2, 0, 1, 0, 0, 0, 0);
+        }
+
+        /// <summary>Writes the stored assignments to the memory file; called with stored locked.</summary>
+        private void Save()
+        {
+            File.WriteAllLines(MemoryFile(), stored.Select(p => (p.Key >> 8) + " " + (p.Key & 0xff) + " " + p.Value[0] + " "
+                + Convert.ToBase64String(p.Value, 1, p.Value.Length - 1)));
         }
 
         private void SendAssignments()
