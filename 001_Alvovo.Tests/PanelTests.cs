@@ -92,6 +92,9 @@ namespace Alvovo.Tests
             }
             using (TestApp app = new TestApp(keepData: true))
             {
+                // The start-up sync read both keys back from the keyboard.
+                Assert.Equal(new[] { "1 2 https://example.com", "1 9 https://example.com" },
+                    app.Form.hid.liGCmdWholeEntity.Select(c => c.mode + " " + c.gNumber + " " + c.CmdContent[0].Content));
                 app.Click("btnSetCommand_Click");
                 TestApp.Pump(() => Child(app, "alvovoRight") != null);
                 Assert.Equal(Expect(2, "主页", 9, "主页"), Keys(app));
