@@ -51,18 +51,16 @@ namespace KeyboardStandIn
         /// <summary>Reads the stored assignments back and starts the keyboard's thread, which first announces the keyboard.</summary>
         public void Open()
         {
-            lock (stored)
-            {
-                stored.Clear();
-                if (File.Exists(MemoryFile()))
-                    foreach (string line in File.ReadAllLines(MemoryFile()))
+            string memory = MemoryFile();
+            if (File.Exists(memory))
+                lock (stored)
+                    foreach (string line in File.ReadAllLines(memory))
                     {
                         string[] parts = line.Split(' ');
                         if (parts.Length == 4)
                             stored[int.Parse(parts[0]) << 8 | int.Parse(parts[1])] =
                                 new[] { byte.Parse(parts[2]) }.Concat(Convert.FromBase64String(parts[3])).ToArray();
                     }
-            }
             Thread thread = new Thread(Run) { IsBackground = true, Name = "keyboard" };
             thread.Start();
             string keys = Environment.GetEnvironmentVariable("ALVOVO_KEYBOARD_KEYS");
@@ -85,8 +83,13 @@ namespace KeyboardStandIn
         public List<string> Assignments()
         {
             lock (stored)
-                return stored.Select(p => (p.Key >> 8) + " " + (p.Key & 0xff) + " " + p.Value[0] + " "
-                    + System.Text.Encoding.UTF8.GetString(p.Value, 1, p.Value.Length - 1)).ToList();
+                return stored.Select(p => Line(p, System.Text.Encoding.UTF8.GetString(p.Value, 1, p.Value.Length - 1))).ToList();
+        }
+
+        /// <summary>An assignment as "mode g type content".</summary>
+        private static string Line(KeyValuePair<int, byte[]> assignment, string content)
+        {
+            return (assignment.Key >> 8) + " " + (assignment.Key & 0xff) + " " + assignment.Value[0] + " " + content;
         }
 
         private void Run()
@@ -168,8 +171,7 @@ namespace KeyboardStandIn
         /// <summary>Writes the stored assignments to the memory file; called with stored locked.</summary>
         private void Save()
         {
-            File.WriteAllLines(MemoryFile(), stored.Select(p => (p.Key >> 8) + " " + (p.Key & 0xff) + " " + p.Value[0] + " "
-                + Convert.ToBase64String(p.Value, 1, p.Value.Length - 1)));
+            File.WriteAllLines(MemoryFile(), stored.Select(p => Line(p, Convert.ToBase64String(p.Value, 1, p.Value.Length - 1))));
         }
 
         private void SendAssignments()
