@@ -56,6 +56,16 @@ namespace Alvovo
         }
 
         /// <summary>
+        /// Windows keeps an owned window above its owner; Mono on X does not, so each time the child
+        /// is shown it queues its own raise, which runs after its panel has been shown and raised.
+        /// </summary>
+        protected void Child_VisibleChanged(object sender, EventArgs e)
+        {
+            if (Visible && Environment.OSVersion.Platform == PlatformID.Unix)
+                BeginInvoke(new MethodInvoker(BringToFront));
+        }
+
+        /// <summary>
         /// Entering the background ends a drag that was not dropped on a key.
         /// </summary>
         protected void Child_MouseEnter(object sender, EventArgs e)
@@ -154,6 +164,7 @@ namespace Alvovo
             this.StartPosition = System.Windows.Forms.FormStartPosition.Manual;
             this.Text = name;
             this.Load += new System.EventHandler(this.Child_Load);
+            this.VisibleChanged += new System.EventHandler(this.Child_VisibleChanged);
             this.MouseEnter += new System.EventHandler(this.Child_MouseEnter);
             this.ResumeLayout(false);
         }
