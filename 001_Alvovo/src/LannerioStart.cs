@@ -361,15 +361,22 @@ namespace Alvovo
                 }
                 else if (entity.CmdDetail == 5 && entity.Mode != 0)
                 {
-                    // Detail 5 opens the stored content through OPenIE: a URL, or an existing file
-                    // or folder (a program runs, the rest opens with the system's program for it).
-                    // A path that exists neither as file nor folder is only logged.
+                    // Detail 5 opens the stored content: URLs go to the browser, and existing
+                    // files or folders go to OPenIE too. A path that exists neither as file nor
+                    // folder is only logged.
                     MethodInvoker action = () =>
                     {
-                        if (CommonClass.IsUrl(temp.CmdContent[0].Content) || File.Exists(temp.CmdContent[0].Content) || Directory.Exists(temp.CmdContent[0].Content))
+                        if (CommonClass.IsUrl(temp.CmdContent[0].Content))
+                        {
                             commonClass.OPenIE(temp.CmdContent[0].Content);
+                        }
                         else
-                            GenericHid.HIDCommonClass.WriteInLog("打开文件或文件夹不存在", 0);
+                        {
+                            if (File.Exists(temp.CmdContent[0].Content) || Directory.Exists(temp.CmdContent[0].Content))
+                                commonClass.OPenIE(temp.CmdContent[0].Content);
+                            else
+                                GenericHid.HIDCommonClass.WriteInLog("打开文件或文件夹不存在", 0);
+                        }
                     };
                     this.Invoke(action);
                     GenericHid.HIDCommonClass.WriteInLog("快捷键:" + entity.CmdDetail.ToString() + "," + entity.Mode.ToString() + "," + entity.Gnumber.ToString(), 0);                        
