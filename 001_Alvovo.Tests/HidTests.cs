@@ -38,6 +38,12 @@ namespace Alvovo.Tests
                 Assert.Equal(new[] { "问候", "主页" }, app.Tiles());
                 Assert.True(TestApp.Get<System.Threading.Thread>(app.Form, "t").IsAlive);
                 TestApp.Pump(() => TestApp.Keyboard.Mode == 1);
+                // The keyboard is plugged in again (WndProc lets its sync end through): the old watcher ends.
+                System.Threading.Thread first = TestApp.Get<System.Threading.Thread>(app.Form, "t");
+                TestApp.Set(app.Form, "haveReceive", true);
+                TestApp.Call(app.Form, "hid_HaveReceiveByteDateEvent", new byte[8]);
+                TestApp.Pump(() => TestApp.Get<System.Threading.Thread>(app.Form, "t") != first);
+                TestApp.Pump(() => !first.IsAlive, 3000);
             }
         }
 

@@ -93,6 +93,16 @@ namespace Alvovo.Tests
         }
 
         [Fact]
+        public void OkWithNoSavedFileWritesTheShownSettings()
+        {
+            using (TestApp app = new TestApp(prepareData: data => File.Delete(Path.Combine(data, "globalConfig.xml"))))
+            {
+                Press(Open(app), "btnSure_Click", "btnSure");
+                Assert.Equal(new[] { "1", "1", "1" }, new[] { Setting("//VoiceStatus"), Setting("//ModeOne/@Color"), Setting("//ModeOne/@Light") });
+            }
+        }
+
+        [Fact]
         public void ModeColoursMapToTheirNumbersAndAModeTurnedBackOnGetsDefaultBrightness()
         {
             using (TestApp app = new TestApp(prepareData: data => WriteSettings(data, "1", "<ModeOne Color=\"4\" Light=\"4\"></ModeOne>")))

@@ -42,10 +42,11 @@ namespace Alvovo
 
         private void AlvovoMain_Load(object sender, System.EventArgs e)
         {
-            // Integer division truncates. For example, a 1920-wide working area gives (1920 - 658)
-            // / 2 = 631. A form wider than the working area gets a negative Left.
-            this.Left = (System.Windows.Forms.Screen.PrimaryScreen.WorkingArea.Width - this.Width) / 2;
-            this.Top = (System.Windows.Forms.Screen.PrimaryScreen.WorkingArea.Height - this.Height) / 2;
+            // Integer division truncates. For example, a 1920-wide working area at x 0 gives (1920 -
+            // 658) / 2 = 631. A form wider than the working area starts left of it. The working
+            // area's own offset counts, as a taskbar at the top or left moves it.
+            this.Left = System.Windows.Forms.Screen.PrimaryScreen.WorkingArea.Left + (System.Windows.Forms.Screen.PrimaryScreen.WorkingArea.Width - this.Width) / 2;
+            this.Top = System.Windows.Forms.Screen.PrimaryScreen.WorkingArea.Top + (System.Windows.Forms.Screen.PrimaryScreen.WorkingArea.Height - this.Height) / 2;
         }
 
         private void imageButtonAdd_Click(object sender, System.EventArgs e)
@@ -60,6 +61,7 @@ namespace Alvovo
             AlvovoMySet f= new AlvovoMySet();
             // ShowDialog blocks here until the dialog closes.
             f.ShowDialog();
+            f.Dispose();
         }
 
         private void glBtnSet_Click(object sender, System.EventArgs e)
@@ -70,6 +72,7 @@ namespace Alvovo
         {
             AlvovoHelp f_AlvovoHelp = new AlvovoHelp();
             f_AlvovoHelp.ShowDialog();
+            f_AlvovoHelp.Dispose();
         }
 
         private void qqGlassButton1_Click(object sender, System.EventArgs e)

@@ -178,9 +178,10 @@ namespace Alvovo
             }
             // Clearing first stops stale pixels from showing through while the Region changes.
             g.Clear(this.BackColor);
+            roundedRect.Dispose();
             if (_frmFlag)
             {
-                roundedRect = this.NormalPath();
+                roundedRect = this.OtherPath();
                 this.plTop.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("$this.BackgroundImage1")));
             }
             else
@@ -239,6 +240,10 @@ namespace Alvovo
             {
                 components.Dispose();
             }
+            if (disposing && (g != null))
+            {
+                g.Dispose();
+            }
             base.Dispose(disposing);
         }
 
@@ -253,6 +258,8 @@ namespace Alvovo
             this.btnTopSet = new ControlExs.ImageButton();
             this.btnSetRight = new ControlExs.ImageButton();
             this.plTop = new System.Windows.Forms.Panel();
+            this.btn_close = new AlSkin.AlControl.AlButton.AlButton();
+            this.btn_mini = new AlSkin.AlControl.AlButton.AlButton();
             ((System.ComponentModel.ISupportInitialize)(this.btnHelp)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.imageButton2)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.imageButtonStop)).BeginInit();
@@ -364,6 +371,15 @@ namespace Alvovo
             // 
             // plTop
             // 
+            this.plTop.Controls.Add(this.btnHelp);
+            this.plTop.Controls.Add(this.imageButton2);
+            this.plTop.Controls.Add(this.imageButtonStop);
+            this.plTop.Controls.Add(this.btnCommandEdit);
+            this.plTop.Controls.Add(this.imageButtonAdd);
+            this.plTop.Controls.Add(this.btnTopSet);
+            this.plTop.Controls.Add(this.btnSetRight);
+            this.plTop.Controls.Add(this.btn_close);
+            this.plTop.Controls.Add(this.btn_mini);
             this.plTop.BackColor = System.Drawing.Color.Transparent;
             this.plTop.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("plTop.BackgroundImage")));
             this.plTop.Location = new System.Drawing.Point(103, 0);
@@ -371,6 +387,30 @@ namespace Alvovo
             this.plTop.Size = new System.Drawing.Size(651, 552);
             this.plTop.TabIndex = 59;
             this.plTop.MouseDown += new System.Windows.Forms.MouseEventHandler(this.plTop_MouseDown);
+            // 
+            // btn_close
+            // 
+            this.btn_close.BackColor = System.Drawing.Color.Transparent;
+            this.btn_close.BackImg = global::Alvovo.Properties.Resources.CloseNormal;
+            this.btn_close.IsTabFocus = false;
+            this.btn_close.Location = new System.Drawing.Point(621, 5);
+            this.btn_close.Name = "btn_close";
+            this.btn_close.Size = new System.Drawing.Size(22, 16);
+            this.btn_close.TabIndex = 60;
+            this.btn_close.UseVisualStyleBackColor = true;
+            this.btn_close.Click += new System.EventHandler(this.btn_close_Click);
+            // 
+            // btn_mini
+            // 
+            this.btn_mini.BackColor = System.Drawing.Color.Transparent;
+            this.btn_mini.BackImg = global::Alvovo.Properties.Resources.MinNormal;
+            this.btn_mini.IsTabFocus = false;
+            this.btn_mini.Location = new System.Drawing.Point(595, 5);
+            this.btn_mini.Name = "btn_mini";
+            this.btn_mini.Size = new System.Drawing.Size(22, 16);
+            this.btn_mini.TabIndex = 61;
+            this.btn_mini.UseVisualStyleBackColor = true;
+            this.btn_mini.Click += new System.EventHandler(this.btn_mini_Click);
             // 
             // AlvovoMain2
             // 

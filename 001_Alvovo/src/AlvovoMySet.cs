@@ -259,6 +259,7 @@ namespace Alvovo
                 panel.Location = new Point(panel.Location.X - 1, panel.Location.Y - 1);
                 System.Drawing.Drawing2D.GraphicsPath path = CommonClass.RegionPath(panel.Width, panel.Height, 10);
                 panel.Region = new Region(path);
+                path.Dispose();
                 this.Cursor = Cursors.Hand;
             }
         }
@@ -274,6 +275,7 @@ namespace Alvovo
                 // Radius 8 matches the region set at load.
                 System.Drawing.Drawing2D.GraphicsPath path = CommonClass.RegionPath(panel.Width, panel.Height,8);
                 panel.Region = new Region(path);
+                path.Dispose();
                 this.Cursor = Cursors.Default;
             }
         }
@@ -365,6 +367,8 @@ namespace Alvovo
             #region 在开机许护灯打开时将颜色设置为正常 暂时将亮度恢复默认
             // A mode loaded as off (colour 4) with light 4 that is now switched on gets its slider
             // reset to 2. For example, saved Color=4 Light=4 is then sent and saved as Light=3.
+            // Without a saved file nothing was loaded, so no mode was loaded as off.
+            if (liEntty.Count == 0) return;
             if (liEntty[0].lightIndex == 4 && !chkM1.Checked && liEntty[0].colorIndex == 4)
             {
                 tbModeOne.Value = 2;

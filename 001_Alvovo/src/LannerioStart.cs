@@ -258,9 +258,10 @@ namespace Alvovo
             hid.SetDataOut(temp);
             try
             {
-                // The loop only stops when endThread is set. The thread is a foreground thread,
+                // The loop stops when endThread is set, or when a newer watcher has taken its place
+                // in t, since each new watcher clears endThread. The thread is a foreground thread,
                 // which is one reason the exit paths end the process with Kill.
-                while (!endThread)
+                while (!endThread && t == Thread.CurrentThread)
                 {
                     MethodInvoker tempAction = null;
                     Process temPro = null;
@@ -268,7 +269,8 @@ namespace Alvovo
                     for (int i = 0; i < pro.Length; i++)
                     {
                         temPro = pro[i];                       
-                        foreach (var entity in liCongfigApp)
+                        // A copy, as the UI thread rebuilds the list when profiles change.
+                        foreach (var entity in liCongfigApp.ToArray())
                         {
                             if (temPro.ProcessName == entity.AppName && !entity.IsStart)
                             {
@@ -856,7 +858,9 @@ namespace Alvovo
                         AddConfigApp(xn.Attributes["RelatedApp"].Value.ToString(),xn.Attributes["IsLockApp"].Value.ToString(),Path.GetFileNameWithoutExtension(fsinfo.Name));
                         byte[] arr = System.Convert.FromBase64String(reString);
                         MemoryStream ms = new MemoryStream(arr);
-                        Bitmap bmp = new Bitmap(ms);
+                        // A bitmap read from a stream needs the stream for its whole life, so a copy is kept.
+                        Bitmap bmp;
+                        using (Bitmap read = new Bitmap(ms)) bmp = new Bitmap(read);
                         ms.Close();
                         if (ConfigTwo.NormalImage == null)
                         {
@@ -2304,7 +2308,9 @@ namespace Alvovo
                     string reString = xn.Attributes["RelatedPic"].Value.ToString();
                     byte[] arr = System.Convert.FromBase64String(reString);
                     MemoryStream ms = new MemoryStream(arr);
-                    Bitmap bmp = new Bitmap(ms);
+                    // A bitmap read from a stream needs the stream for its whole life, so a copy is kept.
+                    Bitmap bmp;
+                    using (Bitmap read = new Bitmap(ms)) bmp = new Bitmap(read);
                     ms.Close();
                     // Profiles are matched by file name without extension. An existing entry is
                     // updated in place, and its IsStart is only ever raised here, never cleared.

@@ -321,10 +321,10 @@ namespace Alvovo
 
         private void AlvovoMain_Load(object sender, EventArgs e)
         {
-            // Centres on the primary screen's working area, which excludes the taskbar, whichever
-            // monitor the form opens on. Example: a 1920-wide area gives (1920 - 658) / 2 = 631.
-            this.Left = (Screen.PrimaryScreen.WorkingArea.Width - this.Width) / 2;
-            this.Top = (Screen.PrimaryScreen.WorkingArea.Height - this.Height) / 2;
+            // Centres on the primary screen's working area, which excludes the taskbar, from its
+            // own offset. Example: a 1920-wide area at x 0 gives (1920 - 658) / 2 = 631.
+            this.Left = Screen.PrimaryScreen.WorkingArea.Left + (Screen.PrimaryScreen.WorkingArea.Width - this.Width) / 2;
+            this.Top = Screen.PrimaryScreen.WorkingArea.Top + (Screen.PrimaryScreen.WorkingArea.Height - this.Height) / 2;
         }
 
         private void imageButtonAdd_Click(object sender, EventArgs e)
@@ -339,6 +339,7 @@ namespace Alvovo
             AlvovoMySet f = new AlvovoMySet();
             // Modal: the main window stays blocked until this dialog closes.
             f.ShowDialog();
+            f.Dispose();
         }
 
         private void glBtnSet_Click(object sender, EventArgs e)
@@ -349,6 +350,7 @@ namespace Alvovo
         {
             AlvovoHelp f = new AlvovoHelp();
             f.ShowDialog();
+            f.Dispose();
         }
 
         private void qqGlassButton1_Click(object sender, EventArgs e)
