@@ -21,7 +21,7 @@ namespace Alvovo.Tests
 
         internal static void SelectWork(TestApp app, int keys = 2)
         {
-            TestApp.Call(app.Form, "ConfigTwo_MouseDown", TestApp.Get<PictureBoxEx>(app.Form, "ConfigTwo"), new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+            TestApp.Call(app.Form, "Config_MouseDown", TestApp.Get<PictureBoxEx>(app.Form, "ConfigTwo"), new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
             // The push can end before the window has run its progress updates, which first disable
             // the profile tiles and show a percentage, then enable them again: wait for both.
             TestApp.Pump(() => TestApp.Keyboard.Assignments().Count == keys && TestApp.Get<Label>(app.Form, "lbPro").Text.EndsWith("%")
@@ -41,7 +41,7 @@ namespace Alvovo.Tests
                 // The keyboard is plugged in again (WndProc lets its sync end through): the old watcher ends.
                 System.Threading.Thread first = TestApp.Get<System.Threading.Thread>(app.Form, "t");
                 TestApp.Set(app.Form, "haveReceive", true);
-                TestApp.Call(app.Form, "hid_HaveReceiveByteDateEvent", new byte[8]);
+                TestApp.Call(app.Form, "hid_HaveReceiveByteDataEvent", new byte[8]);
                 TestApp.Pump(() => TestApp.Get<System.Threading.Thread>(app.Form, "t") != first);
                 TestApp.Pump(() => !first.IsAlive, 3000);
             }
@@ -116,13 +116,13 @@ namespace Alvovo.Tests
             TestApp.ResetData();
             HIDCommonClass hid = new HIDCommonClass();
             bool announced = false;
-            hid.HaveReceiveDateEventByte += data => announced = true;
-            hid.ExitfindMyDevice();
+            hid.HaveReceiveDataEventByte += data => announced = true;
+            hid.FindMyDevice();
             TestApp.Pump(() => announced);
             CmdWholeEntity sent = new CmdWholeEntity { cmdName = "长文本", cmdType = 2, mode = 3, gNumber = 7 };
             sent.CmdContent.Add(new CmdContentEntity { Content = "第一行 line one, 第二行 line two" });
             bool acknowledged = false;
-            hid.HaveReceiveDateEvent += entity => acknowledged |= entity.CmdID == 2 && entity.Gnumber == 1;
+            hid.HaveReceiveDataEvent += entity => acknowledged |= entity.CmdID == 2 && entity.Gnumber == 1;
             hid.SendDataToDevice(sent);
             TestApp.Pump(() => acknowledged);
             hid.SetDataOut(new byte[] { 6, 4, 1, 0, 0, 0, 0, 0 });

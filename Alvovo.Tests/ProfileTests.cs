@@ -32,7 +32,7 @@ namespace Alvovo.Tests
 
         private static void RightClick(TestApp app, string tile)
         {
-            TestApp.Call(app.Form, "ConfigTwo_MouseDown", Tile(app, tile), new MouseEventArgs(MouseButtons.Right, 1, 0, 0, 0));
+            TestApp.Call(app.Form, "Config_MouseDown", Tile(app, tile), new MouseEventArgs(MouseButtons.Right, 1, 0, 0, 0));
         }
 
         private static XmlElement Root(string name)
@@ -48,9 +48,9 @@ namespace Alvovo.Tests
             using (TestApp app = new TestApp())
             {
                 app.OnDialog = Profile("工作", "/usr/bin/editor", true);
-                app.Click("btnCreatConfig_Click");
+                app.Click("btnCreateConfig_Click");
                 app.OnDialog = Profile("游戏", "/usr/games/game");
-                app.Click("btnCreatConfig_Click");
+                app.Click("btnCreateConfig_Click");
                 Assert.Equal("工作", Tile(app, "ConfigTwo").Tag);
                 Assert.Equal("editor", Tile(app, "ConfigTwo").ToolTipText);
                 Assert.NotNull(Tile(app, "ConfigTwo").NormalImage);
@@ -73,7 +73,7 @@ namespace Alvovo.Tests
                     Profile("work", "/usr/bin/editor")(form);
                     TestApp.Call(form, "btnCancel_Click", form, EventArgs.Empty);
                 };
-                app.Click("btnCreatConfig_Click");
+                app.Click("btnCreateConfig_Click");
                 Assert.Equal(new[] { "请输入配置文件名称！", "请选择关联程序！", "该配置文件已存在！" }, app.Messages);
                 Assert.Null(Tile(app, "ConfigThree").NormalImage);
             }
@@ -104,7 +104,7 @@ namespace Alvovo.Tests
                 Assert.Equal(3, new CommonClass().GetCommandFromXml("办公", false).Count);
                 Assert.Equal("办公", Tile(app, "ConfigTwo").Tag);
                 Assert.Equal("writer", Tile(app, "ConfigTwo").ToolTipText);
-                Assert.Equal("writer", app.Form.liCongfigApp.Single().AppName);
+                Assert.Equal("writer", app.Form.liConfigApp.Single().AppName);
             }
         }
 
@@ -144,7 +144,7 @@ namespace Alvovo.Tests
                 app.Click("btnImport_Click");
                 Assert.Equal("副本", Tile(app, "ConfigThree").Tag);
                 Assert.Equal("no-such-program", Tile(app, "ConfigThree").ToolTipText);
-                Assert.Equal(2, app.Form.liCongfigApp.Count);
+                Assert.Equal(2, app.Form.liConfigApp.Count);
 
                 app.Answer = DialogResult.Cancel;
                 app.Click("btnImport_Click");

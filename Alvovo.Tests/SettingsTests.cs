@@ -42,8 +42,8 @@ namespace Alvovo.Tests
             using (TestApp app = new TestApp())
             {
                 AlvovoMySet settings = Open(app);
-                TestApp.Get<RadioButton>(settings, "rbColse").Checked = true;
-                Press(settings, "rbColse_Click", "rbColse");
+                TestApp.Get<RadioButton>(settings, "rbClose").Checked = true;
+                Press(settings, "rbClose_Click", "rbClose");
                 TestApp.Call(settings, "plM1_MouseDown", TestApp.Get<Control>(settings, "plM1"), new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
                 ColorPicker picker = TestApp.Get<ColorPicker>(settings, "colorPicker");
                 Assert.True(picker.Visible);
@@ -59,7 +59,7 @@ namespace Alvovo.Tests
                 Assert.Equal(new byte[] { 2 << 4 | 4, 2 << 4 | 3, 4 << 4 | 4 }, TestApp.Keyboard.Colors);
 
                 settings = Open(app);
-                Assert.True(TestApp.Get<RadioButton>(settings, "rbColse").Checked);
+                Assert.True(TestApp.Get<RadioButton>(settings, "rbClose").Checked);
                 Assert.Equal("ff0075c1", TestApp.Get<Control>(settings, "plM1").BackColor.Name);
                 Assert.True(TestApp.Get<CheckBox>(settings, "chkM3").Checked);
                 Assert.Equal(2, TestApp.Get<TrackBar>(settings, "tbModeTwo").Value);

@@ -8,7 +8,8 @@ using HIDClass.Entity;
 namespace Alvovo
 {
     /// <summary>
-    /// Left-hand counterpart of AlvovoRight. It sits left of its owner by CmdLanSize.nwidth2.
+    /// Left-hand counterpart of AlvovoRight. It sits left of its owner by
+    /// CmdLanSize.leftPanelOffset.
     /// </summary>
     public class AlvovoLeft : Form
     {
@@ -62,9 +63,9 @@ namespace Alvovo
         /// <param name="e"></param>
         private void AlvovoLeft_Load(object sender, EventArgs e)
         {
-            // The panel's right edge meets the owner's left edge only when nwidth2 equals this
-            // form's width of 209.
-            Location = new System.Drawing.Point(Owner.Location.X - CmdLanSize.nwidth2, Owner.Location.Y + 143);
+            // The panel's right edge meets the owner's left edge only when leftPanelOffset equals
+            // this form's width of 209.
+            Location = new System.Drawing.Point(Owner.Location.X - CmdLanSize.leftPanelOffset, Owner.Location.Y + 143);
             Opacity = 0.9;
             // From here on childLeftForm is set. Earlier, the null checks below skip all work.
             childLeftForm = new AlvovoLeftChild();

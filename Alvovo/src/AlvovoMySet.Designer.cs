@@ -22,7 +22,7 @@ namespace Alvovo
             CSharpWin.TrackBarColorTable trackBarColorTable2 = new CSharpWin.TrackBarColorTable();
             CSharpWin.TrackBarColorTable trackBarColorTable3 = new CSharpWin.TrackBarColorTable();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(AlvovoMySet));
-            this.rbColse = new ControlExs.QQRadioButton();
+            this.rbClose = new ControlExs.QQRadioButton();
             this.rdOpen = new ControlExs.QQRadioButton();
             this.label1 = new System.Windows.Forms.Label();
             this.chkM3 = new ControlExs.QQCheckBox();
@@ -60,19 +60,19 @@ namespace Alvovo
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox3)).BeginInit();
             this.SuspendLayout();
             // 
-            // rbColse
+            // rbClose
             // 
-            this.rbColse.AutoSize = true;
-            this.rbColse.BackColor = System.Drawing.Color.Transparent;
-            this.rbColse.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F);
-            this.rbColse.Location = new System.Drawing.Point(153, 62);
-            this.rbColse.Name = "rbColse";
-            this.rbColse.Size = new System.Drawing.Size(49, 19);
-            this.rbColse.TabIndex = 32;
-            this.rbColse.TabStop = true;
-            this.rbColse.Text = "关闭";
-            this.rbColse.UseVisualStyleBackColor = false;
-            this.rbColse.Click += new System.EventHandler(this.rbColse_Click);
+            this.rbClose.AutoSize = true;
+            this.rbClose.BackColor = System.Drawing.Color.Transparent;
+            this.rbClose.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F);
+            this.rbClose.Location = new System.Drawing.Point(153, 62);
+            this.rbClose.Name = "rbClose";
+            this.rbClose.Size = new System.Drawing.Size(49, 19);
+            this.rbClose.TabIndex = 32;
+            this.rbClose.TabStop = true;
+            this.rbClose.Text = "关闭";
+            this.rbClose.UseVisualStyleBackColor = false;
+            this.rbClose.Click += new System.EventHandler(this.rbClose_Click);
             // 
             // rdOpen
             // 
@@ -398,7 +398,7 @@ namespace Alvovo
             this.Controls.Add(this.label13);
             this.Controls.Add(this.chkM3);
             this.Controls.Add(this.label14);
-            this.Controls.Add(this.rbColse);
+            this.Controls.Add(this.rbClose);
             this.Controls.Add(this.tbModeThree);
             this.Controls.Add(this.chkM2);
             this.Controls.Add(this.label10);
@@ -444,7 +444,7 @@ namespace Alvovo
 
         #endregion
 
-        private ControlExs.QQRadioButton rbColse;
+        private ControlExs.QQRadioButton rbClose;
         private ControlExs.QQRadioButton rdOpen;
         private System.Windows.Forms.Label label1;
         private CRD.WinUI.Misc.Label label4;

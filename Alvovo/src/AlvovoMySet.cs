@@ -48,7 +48,7 @@ namespace Alvovo
           Any = 5,
         }
 
-        private List<Alvovo.Entity.ModeSetEntity> liEntty = new List<Entity.ModeSetEntity>();//只读取保存的值 
+        private List<Alvovo.Entity.ModeSetEntity> liEntity = new List<Entity.ModeSetEntity>();//只读取保存的值 
 
         private Panel panelPress = null;//获取控件的模式
 
@@ -145,12 +145,12 @@ namespace Alvovo
                 if (int.Parse(xn.InnerText) == 1)
                 {
                     this.rdOpen.Checked = true;
-                    this.rbColse.Checked = false;
+                    this.rbClose.Checked = false;
                 }
                 else
                 {
                     this.rdOpen.Checked = false;
-                    this.rbColse.Checked = true;
+                    this.rbClose.Checked = true;
                 }
 
                 xn = xmlDoc.SelectSingleNode("//ModeOne");
@@ -187,7 +187,7 @@ namespace Alvovo
                 entity.mode = 1;
                 entity.colorIndex = colorIndex;
                 entity.lightIndex = lightIndex;
-                liEntty.Add(entity);
+                liEntity.Add(entity);
 
                 xn = xmlDoc.SelectSingleNode("//ModeTwo");
                 colorIndex = int.Parse(xn.Attributes["Color"].Value);
@@ -214,7 +214,7 @@ namespace Alvovo
                 entity.mode = 2;
                 entity.colorIndex = colorIndex;
                 entity.lightIndex = lightIndex;
-                liEntty.Add(entity);
+                liEntity.Add(entity);
 
                 xn = xmlDoc.SelectSingleNode("//ModeThree");
                 colorIndex = int.Parse(xn.Attributes["Color"].Value);
@@ -242,7 +242,7 @@ namespace Alvovo
                 entity.mode = 3;
                 entity.colorIndex = colorIndex;
                 entity.lightIndex = lightIndex;
-                liEntty.Add(entity); //保存结束
+                liEntity.Add(entity); //保存结束
             }
         }
         #endregion
@@ -345,7 +345,7 @@ namespace Alvovo
 
             // This must run before SendDataToDevice and SaveConfig so both use the reset
             // brightness.
-            IsDoubuleOff();
+            ResetDoubleOffLight();
             SendDataToDevice();
             SaveConfig();
             this.Close();
@@ -353,7 +353,7 @@ namespace Alvovo
 
         private bool IsSame()
         {
-           if(GetModeColor(1) == liEntty[0].colorIndex && tbModeOne.Value + 1 == liEntty[0].lightIndex && GetModeColor(2) == liEntty[1].colorIndex && tbModeTwo.Value + 1 == liEntty[1].lightIndex && GetModeColor(3) == liEntty[2].colorIndex && tbModeThree.Value + 1 == liEntty[2].lightIndex)
+           if(GetModeColor(1) == liEntity[0].colorIndex && tbModeOne.Value + 1 == liEntity[0].lightIndex && GetModeColor(2) == liEntity[1].colorIndex && tbModeTwo.Value + 1 == liEntity[1].lightIndex && GetModeColor(3) == liEntity[2].colorIndex && tbModeThree.Value + 1 == liEntity[2].lightIndex)
                return true;
            
            else  return false;
@@ -362,22 +362,22 @@ namespace Alvovo
         /// 主要是解决操作员对双关色进行亮度的硬件更改
         /// 如果在窗体载入时获取到的亮度和颜色是双关，并且保存时该模式已重新开启，那么将亮度恢复默认
         /// </summary>
-        private void IsDoubuleOff()
+        private void ResetDoubleOffLight()
         {
             #region 在开机许护灯打开时将颜色设置为正常 暂时将亮度恢复默认
             // A mode loaded as off (colour 4) with light 4 that is now switched on gets its slider
             // reset to 2. For example, saved Color=4 Light=4 is then sent and saved as Light=3.
             // Without a saved file nothing was loaded, so no mode was loaded as off.
-            if (liEntty.Count == 0) return;
-            if (liEntty[0].lightIndex == 4 && !chkM1.Checked && liEntty[0].colorIndex == 4)
+            if (liEntity.Count == 0) return;
+            if (liEntity[0].lightIndex == 4 && !chkM1.Checked && liEntity[0].colorIndex == 4)
             {
                 tbModeOne.Value = 2;
             }
-            if (liEntty[1].lightIndex == 4 && !chkM2.Checked && liEntty[1].colorIndex == 4)
+            if (liEntity[1].lightIndex == 4 && !chkM2.Checked && liEntity[1].colorIndex == 4)
             {
                 tbModeTwo.Value = 2;
             }
-            if (liEntty[2].lightIndex == 4 && !chkM3.Checked && liEntty[2].colorIndex == 4)
+            if (liEntity[2].lightIndex == 4 && !chkM3.Checked && liEntity[2].colorIndex == 4)
             {
                 tbModeThree.Value = 2;
             } //解决双灯时的亮度传输
@@ -634,9 +634,9 @@ namespace Alvovo
         #endregion
         #region 关闭声音服务
 
-        private void rbColse_Click(object sender, EventArgs e)
+        private void rbClose_Click(object sender, EventArgs e)
         {
-            if (this.rbColse.Checked)
+            if (this.rbClose.Checked)
             {
                 this.isOpenVoice = 0;
             }

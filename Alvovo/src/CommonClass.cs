@@ -61,7 +61,7 @@ namespace Alvovo
             return dir.GetFileSystemInfos().OrderBy(f => f.Name, StringComparer.OrdinalIgnoreCase).ToArray();
         }
 
-        public static bool IsDri(FileSystemInfo fsinfo)
+        public static bool IsDir(FileSystemInfo fsinfo)
         {
             return (fsinfo.Attributes & FileAttributes.Directory) == FileAttributes.Directory;
         }
@@ -261,7 +261,7 @@ namespace Alvovo
         /// Runs a program file, and opens a page, document, folder or web address with the
         /// system's program for it (xdg-open on Linux, where Process.Start refuses all but programs).
         /// </summary>
-        public void OPenIE(string path)
+        public void OpenPath(string path)
         {
             try
             {

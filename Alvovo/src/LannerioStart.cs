@@ -36,7 +36,7 @@ namespace Alvovo
         [DllImport("user32.dll")]
         private static extern int SendMessage(IntPtr hWnd, int Msg, int wParam, int lParam);
 
-        private const int WS_CLIPCHILDREN = 0x2000000;
+        private const int WS_EX_COMPOSITED = 0x2000000;
         private const int WS_MINIMIZEBOX = 0x20000;
         private const int WS_MAXIMIZEBOX = 0x10000;
         private const int WS_SYSMENU = 0x80000;
@@ -82,10 +82,10 @@ namespace Alvovo
         /// </summary>
         private int mode = 1;
         /// <summary>
-        /// 0 home, 1 custom commands, 2 settings, 3 help; GetMemuNow uses it to restore the
+        /// 0 home, 1 custom commands, 2 settings, 3 help; GetMenuNow uses it to restore the
         /// previous header button.
         /// </summary>
-        private int mainMemu = 0;
+        private int mainMenu = 0;
         private Object lockTime = new object();
         private Object lockOtherTime = new object();
 
@@ -114,14 +114,14 @@ namespace Alvovo
         public PictureBoxEx picEx = null;
         public string defaultConfig = string.Empty;
         public string sendConfig = string.Empty;
-        public List<ConfigAppEntity> liCongfigApp = new List<ConfigAppEntity>();
+        public List<ConfigAppEntity> liConfigApp = new List<ConfigAppEntity>();
         /// <summary>
         /// Watcher thread running FindStartAppAfter. endThread asks it to stop.
         /// </summary>
         System.Threading.Thread t = null;
         bool endThread = false;
         /// <summary>
-        /// Gate for sync-end reports. See hid_HaveReceiveDateEvent and WndProc.
+        /// Gate for sync-end reports. See hid_HaveReceiveDataEvent and WndProc.
         /// </summary>
         bool haveReceive = true;
         /// <summary>
@@ -187,7 +187,7 @@ namespace Alvovo
                     File.Copy(AppDomain.CurrentDomain.BaseDirectory + "Template\\G键命令打印模版.html", targetFile, true);
                 }
             }
-            LoadLauguage();
+            LoadLanguage();
             AddImage();
             // System.Timers.Timer starts as soon as Enabled is set. The Elapsed handlers attached
             // a few lines later only miss ticks that fall before that.
@@ -210,8 +210,8 @@ namespace Alvovo
             // accesses.
             Control.CheckForIllegalCrossThreadCalls = false;
             picEx = ConfigOne;
-            hid.HaveReceiveDateEvent += new HIDCommonClass.HaveReceiveDateHandler(hid_HaveReceiveDateEvent);
-            hid.HaveReceiveDateEventByte += new HIDCommonClass.HaveReceiveByteDataHandler(hid_HaveReceiveByteDateEvent);
+            hid.HaveReceiveDataEvent += new HIDCommonClass.HaveReceiveDataHandler(hid_HaveReceiveDataEvent);
+            hid.HaveReceiveDataEventByte += new HIDCommonClass.HaveReceiveByteDataHandler(hid_HaveReceiveByteDataEvent);
             btnHome.NormalImage = Alvovo.Properties.Resources.HomeBack;
             cmdType = new CmdEntity();
             QQMessageBox.MesgIcon = Alvovo.Properties.Resources.Gicon;
@@ -224,7 +224,7 @@ namespace Alvovo
             // The HID layer needs the window handle before the device search, since device-change
             // messages arrive through this form's WndProc.
             hid.frmMainHandle = this.Handle;
-            hid.ExitfindMyDevice();
+            hid.FindMyDevice();
             isHaveDevice = hid.isDeviceDetected;
             // Without a device the "not found" picture covers the form, and only help, minimize
             // and close are brought above it.
@@ -270,7 +270,7 @@ namespace Alvovo
                     {
                         temPro = pro[i];                       
                         // A copy, as the UI thread rebuilds the list when profiles change.
-                        foreach (var entity in liCongfigApp.ToArray())
+                        foreach (var entity in liConfigApp.ToArray())
                         {
                             if (temPro.ProcessName == entity.AppName && !entity.IsStart)
                             {
@@ -284,7 +284,7 @@ namespace Alvovo
                                 // The flag is set after the switch and is never cleared in this
                                 // loop, so each profile fires at most once per watcher run. A
                                 // restart of the application does not switch again until
-                                // liCongfigApp is rebuilt.
+                                // liConfigApp is rebuilt.
                                 entity.IsStart = true;
                             }
                         }
@@ -307,31 +307,31 @@ namespace Alvovo
 
             if (pro.ProcessName == ConfigTwo.ToolTipText)
             {
-                this.ConfigTwo_MouseDown(ConfigTwo, e);
+                this.Config_MouseDown(ConfigTwo, e);
             }
             if (pro.ProcessName == ConfigThree.ToolTipText)
             {
-                this.ConfigTwo_MouseDown(ConfigThree, e);
+                this.Config_MouseDown(ConfigThree, e);
             }
             if (pro.ProcessName == ConfigFour.ToolTipText)
             {
-                this.ConfigTwo_MouseDown(ConfigFour, e);
+                this.Config_MouseDown(ConfigFour, e);
             }
             if (pro.ProcessName == ConfigFive.ToolTipText)
             {
-                this.ConfigTwo_MouseDown(ConfigFive, e);
+                this.Config_MouseDown(ConfigFive, e);
             }
             if (pro.ProcessName == ConfigSix.ToolTipText)
             {
-                this.ConfigTwo_MouseDown(ConfigSix, e);
+                this.Config_MouseDown(ConfigSix, e);
             }
             if (pro.ProcessName == ConfigSeven.ToolTipText)
             {
-                this.ConfigTwo_MouseDown(ConfigSeven, e);
+                this.Config_MouseDown(ConfigSeven, e);
             }
             if (pro.ProcessName == ConfigEight.ToolTipText)
             {
-                this.ConfigTwo_MouseDown(ConfigEight, e);
+                this.Config_MouseDown(ConfigEight, e);
             }
         }
 
@@ -340,7 +340,7 @@ namespace Alvovo
         /// marshalled with Invoke. Any exception, including one thrown inside an invoked action, is
         /// written to the log instead of escaping.
         /// </summary>
-        private void hid_HaveReceiveDateEvent(CmdContentEntity entity)
+        private void hid_HaveReceiveDataEvent(CmdContentEntity entity)
         {
             try
             {
@@ -364,18 +364,18 @@ namespace Alvovo
                 else if (entity.CmdDetail == 5 && entity.Mode != 0)
                 {
                     // Detail 5 opens the stored content: URLs go to the browser, and existing
-                    // files or folders go to OPenIE too. A path that exists neither as file nor
+                    // files or folders go to OpenPath too. A path that exists neither as file nor
                     // folder is only logged.
                     MethodInvoker action = () =>
                     {
                         if (CommonClass.IsUrl(temp.CmdContent[0].Content))
                         {
-                            commonClass.OPenIE(temp.CmdContent[0].Content);
+                            commonClass.OpenPath(temp.CmdContent[0].Content);
                         }
                         else
                         {
                             if (File.Exists(temp.CmdContent[0].Content) || Directory.Exists(temp.CmdContent[0].Content))
-                                commonClass.OPenIE(temp.CmdContent[0].Content);
+                                commonClass.OpenPath(temp.CmdContent[0].Content);
                             else
                                 GenericHid.HIDCommonClass.WriteInLog("打开文件或文件夹不存在", 0);
                         }
@@ -436,7 +436,7 @@ namespace Alvovo
         /// Any raw byte report triggers a fresh read of the device's key settings, except while
         /// DoAfterClearAction is pushing settings.
         /// </summary>
-        private void hid_HaveReceiveByteDateEvent(byte[] data)
+        private void hid_HaveReceiveByteDataEvent(byte[] data)
         {
             if (!isConfigChange)
             {
@@ -469,7 +469,7 @@ namespace Alvovo
             commonClass.CompareLocalData(hid.liGCmdWholeEntity);
             // LoadConfig appends through AddConfigApp, so the list is emptied first to avoid
             // duplicates.
-            liCongfigApp.Clear();
+            liConfigApp.Clear();
             LoadConfig();
             liCmdWholeEntity = commonClass.GetCommandFromXml(this.picEx.Tag.ToString(), true);
             // AddCommand places each tile by the current control count, so the panel must be empty
@@ -844,7 +844,7 @@ namespace Alvovo
                     if (fsinfo.Name != "dataBase.xml"
                         && fsinfo.Name != "DefaultConfig.txt"
                         && fsinfo.Name != "globalConfig.xml"
-                        && !CommonClass.IsDri(fsinfo))
+                        && !CommonClass.IsDir(fsinfo))
                     {
                         xmlDoc.Load(fsinfo.FullName);
                         XmlNode xn = xmlDoc.SelectSingleNode("//Root");
@@ -852,7 +852,7 @@ namespace Alvovo
                         // Each profile root needs RelatedPic (a Base64 image), RelatedApp and
                         // IsLockApp. A missing attribute throws and aborts the whole load.
                         string reString = xn.Attributes["RelatedPic"].Value.ToString();
-                        // The profile joins liCongfigApp before a tile is looked for. An eighth or
+                        // The profile joins liConfigApp before a tile is looked for. An eighth or
                         // later profile still takes part in application watching but gets no tile,
                         // so InvokeMethod cannot select it.
                         AddConfigApp(xn.Attributes["RelatedApp"].Value.ToString(),xn.Attributes["IsLockApp"].Value.ToString(),Path.GetFileNameWithoutExtension(fsinfo.Name));
@@ -1022,7 +1022,7 @@ namespace Alvovo
                     break;
                 }
             }                       
-            liCongfigApp.Add(temp);
+            liConfigApp.Add(temp);
         }
 
         private void LannerioStart_Paint(object sender, PaintEventArgs e)
@@ -1038,7 +1038,7 @@ namespace Alvovo
         {
             if (alvovoLeft != null)
             {
-                alvovoLeft.Location = new Point(this.Location.X - 110, this.Location.Y + 143);
+                alvovoLeft.Location = new Point(this.Location.X - CmdLanSize.leftPanelOffset, this.Location.Y + 143);
                 alvovoRight.Location = new Point(this.Location.X + 740, this.Location.Y + 143);
             }
         }
@@ -1068,7 +1068,7 @@ namespace Alvovo
                             t.Start();
                         }
                     }
-                    paras.ExStyle |= WS_CLIPCHILDREN;
+                    paras.ExStyle |= WS_EX_COMPOSITED;
                 }
                 return paras;
             }
@@ -1397,13 +1397,13 @@ namespace Alvovo
             imageButton.MouseDown += new MouseEventHandler(this.imageButton_MouseDown);
             imageButton.MouseUp += new MouseEventHandler(this.imageButton_MouseUp);
             imageButton.MouseMove += new MouseEventHandler(this.imageButton_MouseMove);
-            imageButton.GotFocus += new System.EventHandler(this.button2_GotFocus);
-            imageButton.LostFocus += new System.EventHandler(this.button3_LostFocus);
+            imageButton.GotFocus += new System.EventHandler(this.imageButton_GotFocus);
+            imageButton.LostFocus += new System.EventHandler(this.imageButton_LostFocus);
             plCommand.Controls.Add(imageButton);
             index++;
         }
 
-        private void button2_GotFocus(object sender, EventArgs e)
+        private void imageButton_GotFocus(object sender, EventArgs e)
         {
             ImageButton imageButton = (ImageButton)sender;
             switch ((int)imageButton.Tag)
@@ -1430,7 +1430,7 @@ namespace Alvovo
             vScrollBarEx.Value = plCommand.VerticalScroll.Value;
         }
 
-        private void button3_LostFocus(object sender, EventArgs e)
+        private void imageButton_LostFocus(object sender, EventArgs e)
         {
             ImageButton imageButton = (ImageButton)sender;
             switch ((int)imageButton.Tag)
@@ -1691,7 +1691,7 @@ namespace Alvovo
 
         private void btnHome_Click(object sender, EventArgs e)
         {
-            GetMemuNow();
+            GetMenuNow();
             btnHome.NormalImage = Alvovo.Properties.Resources.HomeBack;
             if (alvovoLeft != null && alvovoRight != null)
             {
@@ -1699,12 +1699,12 @@ namespace Alvovo
                 alvovoRight.Hide();
             }
             _openFlag = false;
-            mainMemu = 0;
+            mainMenu = 0;
         }
 
         private void btnSetCommand_Click(object sender, EventArgs e)
         {
-            GetMemuNow();
+            GetMenuNow();
             btnTopSetCommand.NormalImage = Alvovo.Properties.Resources.DefineBack;
             // The same handler serves both command buttons and the top menu button, and it toggles
             // the side windows. mode is copied each time they open because mode-button changes
@@ -1737,12 +1737,12 @@ namespace Alvovo
                 alvovoRight.Hide();
                 _openFlag = false;
             }
-            mainMemu = 1;
+            mainMenu = 1;
         }
 
         private void btnAlvovoMySet_Click(object sender, EventArgs e)
         {
-            GetMemuNow();
+            GetMenuNow();
             btnAlvovoMySet.NormalImage = Alvovo.Properties.Resources.SetBack;
             if (alvovoMySet == null || alvovoMySet.IsDisposed)
             {
@@ -1753,7 +1753,7 @@ namespace Alvovo
             else{
                 alvovoMySet.Activate();
             }
-            mainMemu = 2;
+            mainMenu = 2;
         }
 
         /// <summary>
@@ -1764,7 +1764,7 @@ namespace Alvovo
         {
             if (isHaveDevice)
             {
-                GetMemuNow();
+                GetMenuNow();
                 btnHelp.NormalImage = Alvovo.Properties.Resources.HelpBack;
             }
             if (alvovoHelp == null || alvovoHelp.IsDisposed)
@@ -1779,7 +1779,7 @@ namespace Alvovo
             }           
             if (isHaveDevice)
             {
-                mainMemu = 3;
+                mainMenu = 3;
             }
         }
 
@@ -1787,15 +1787,15 @@ namespace Alvovo
         /// Puts the previously active header button back to its idle image before the clicked one
         /// is highlighted.
         /// </summary>
-        private void GetMemuNow()
+        private void GetMenuNow()
         {
-            if (mainMemu == 0)
+            if (mainMenu == 0)
                 btnHome.NormalImage = Alvovo.Properties.Resources.HomeHead;
-            if (mainMemu == 1)
+            if (mainMenu == 1)
                 btnTopSetCommand.NormalImage = Alvovo.Properties.Resources.DefineHead;
-            if (mainMemu == 2)
+            if (mainMenu == 2)
                 btnAlvovoMySet.NormalImage = Alvovo.Properties.Resources.SetHead;
-            if (mainMemu == 3)
+            if (mainMenu == 3)
                 btnHelp.NormalImage = Alvovo.Properties.Resources.HelpHead;
         }
 
@@ -1889,15 +1889,15 @@ namespace Alvovo
             }
             FileIO.ShowWindowAsync(this.Handle, 1);
             IntPtr foreHwnd = FileIO.GetForegroundWindow();
-            Int32 foreHwndThreadID = FileIO.GetCurrentThreadId();
+            Int32 currentThreadID = FileIO.GetCurrentThreadId();
             // GetWindowThreadProcessId returns the thread id of the foreground window. That id is
             // what AttachThreadInput needs.
-            Int32 fohchanghwndProcessID = FileIO.GetWindowThreadProcessId(foreHwnd, IntPtr.Zero);
+            Int32 foreHwndThreadID = FileIO.GetWindowThreadProcessId(foreHwnd, IntPtr.Zero);
             // Attach, raise, detach must stay in this order: the window is brought to the top
             // while this thread shares input state with the foreground window's thread.
-            FileIO.AttachThreadInput(foreHwndThreadID, fohchanghwndProcessID, true);
+            FileIO.AttachThreadInput(currentThreadID, foreHwndThreadID, true);
             FileIO.BringWindowToTop(this.Handle);
-            FileIO.AttachThreadInput(foreHwndThreadID, fohchanghwndProcessID, false);
+            FileIO.AttachThreadInput(currentThreadID, foreHwndThreadID, false);
         }
 
        
@@ -1952,7 +1952,7 @@ namespace Alvovo
         /// The AlvovoConfig dialog leaves its result in relateApp, isLock, nowConfigName and
         /// nowImage before returning OK.
         /// </summary>
-        private void btnCreatConfig_Click(object sender, EventArgs e)
+        private void btnCreateConfig_Click(object sender, EventArgs e)
         {
             AlvovoConfig alvovoConfig = new AlvovoConfig();
             alvovoConfig.lannerioStart = this;
@@ -1975,7 +1975,7 @@ namespace Alvovo
                     }
                 }
 
-                liCongfigApp.Add(temp);
+                liConfigApp.Add(temp);
                 // With all seven tiles taken, the profile is still watched but gets no tile.
                 if (ConfigTwo.NormalImage == null)
                 {
@@ -2038,7 +2038,7 @@ namespace Alvovo
         int cmdIndex = 0;
 
         /// <summary>
-        /// Runs on a worker thread started from hid_HaveReceiveDateEvent, because it waits for
+        /// Runs on a worker thread started from hid_HaveReceiveDataEvent, because it waits for
         /// acknowledgements that only that handler delivers. It pushes every entry of
         /// hid.liGCmdWholeEntity to the device one at a time and posts progress updates to the UI
         /// thread.
@@ -2046,7 +2046,7 @@ namespace Alvovo
         private void DoAfterClearAction()
         {
             MethodInvoker mi = null;
-            // While this is true, hid_HaveReceiveByteDateEvent does not request a device read, so
+            // While this is true, hid_HaveReceiveByteDataEvent does not request a device read, so
             // the read cannot clear the lists being sent.
             isConfigChange = true;
             cmdIndex = 0;
@@ -2154,22 +2154,22 @@ namespace Alvovo
 
         /// <summary>
         /// Shared MouseDown handler for all eight profile tiles. Right-click remembers the tile in
-        /// temp for the context-menu handlers; any other button selects the profile. InvokeMethod
-        /// and toolDelete_Click call it with a synthetic left click.
+        /// rightClickedConfig for the context-menu handlers; any other button selects the profile.
+        /// InvokeMethod and toolDelete_Click call it with a synthetic left click.
         /// </summary>
-        void ConfigTwo_MouseDown(object sender, MouseEventArgs e)
+        void Config_MouseDown(object sender, MouseEventArgs e)
         {
             if (e.Button == MouseButtons.Right)
             {
-                // toolEdit_Click, toolDelete_Click and toolDefualt use temp, so it must be set
-                // before ConfigMeun opens.
-                temp = (PictureBoxEx)sender;
-                if (temp.NormalImage == null)
+                // toolEdit_Click, toolDelete_Click and toolDefault use rightClickedConfig, so it must
+                // be set before ConfigMenu opens.
+                rightClickedConfig = (PictureBoxEx)sender;
+                if (rightClickedConfig.NormalImage == null)
                     return;
                 // ConfigOne is the built-in default (Tag "dataBase") and gets no edit/delete menu.
-                if (temp != this.ConfigOne)
+                if (rightClickedConfig != this.ConfigOne)
                 {
-                    ConfigMeun.Show((PictureBoxEx)sender, e.Location);
+                    ConfigMenu.Show((PictureBoxEx)sender, e.Location);
                 }
             }
             else
@@ -2314,7 +2314,7 @@ namespace Alvovo
                     ms.Close();
                     // Profiles are matched by file name without extension. An existing entry is
                     // updated in place, and its IsStart is only ever raised here, never cleared.
-                    ConfigAppEntity temp = liCongfigApp.Find(var => var.ConfigFileName == fileString);
+                    ConfigAppEntity temp = liConfigApp.Find(var => var.ConfigFileName == fileString);
                     if (temp == null)
                     {
                         AddConfigApp(xn.Attributes["RelatedApp"].Value.ToString(), xn.Attributes["IsLockApp"].Value.ToString(), fileString);
@@ -2485,24 +2485,24 @@ namespace Alvovo
                     QQMessageBox.Show(this, "非法操作应用程序文件夹，导出配置文件失败！", "提示", QQMessageBoxIcon.Stop, QQMessageBoxButtons.OK);
                     return;
                 }
-                string fileMame = saveFileDialog.FileName;
+                string fileName = saveFileDialog.FileName;
                 // Case-sensitive: "a.XML" becomes "a.XML.xml".
-                if (!fileMame.EndsWith(".xml"))
+                if (!fileName.EndsWith(".xml"))
                 {
-                    fileMame += ".xml";
+                    fileName += ".xml";
                 }
-                string UserConfiger = string.Empty;
+                string UserConfig = string.Empty;
                 if (!IsHighSystemVersion)
                 {
-                    UserConfiger = commonClass.GetConfFileName(this.picEx.Tag.ToString() + ".xml");
+                    UserConfig = commonClass.GetConfFileName(this.picEx.Tag.ToString() + ".xml");
                 }
                 else
                 {
                     var localPathName = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
                     string xmlPath = localPathName + "\\G10XDriver\\DataBase";
-                    UserConfiger = xmlPath + "\\" + this.picEx.Tag.ToString() + ".xml";
+                    UserConfig = xmlPath + "\\" + this.picEx.Tag.ToString() + ".xml";
                 }
-                File.Copy(UserConfiger, fileMame, true);
+                File.Copy(UserConfig, fileName, true);
             }
         }
 
@@ -2529,16 +2529,16 @@ namespace Alvovo
             }
             text.Add("模式"+mode.ToString());
             string path = CommonClass.WriteFile(text);           
-            commonClass.OPenIE(path);
+            commonClass.OpenPath(path);
         }
 
         /// <summary>
         /// CheckOnClick has already flipped Checked when Click fires, so the branch sees the new
         /// state. Unchecking makes "dataBase" the default again.
         /// </summary>
-        private void toolDefualt_Click(object sender, EventArgs e)
+        private void toolDefault_Click(object sender, EventArgs e)
         {
-            if (this.toolDefualt.Checked)
+            if (this.toolDefault.Checked)
             {
                 defaultConfig = picEx.Tag.ToString();
                 sendConfig = picEx.Tag.ToString();
@@ -2552,46 +2552,46 @@ namespace Alvovo
         }
 
         /// <summary>
-        /// Works on the right-clicked tile in temp. The file must still exist, otherwise nothing
-        /// changes.
+        /// Works on the right-clicked tile, rightClickedConfig. The file must still exist, otherwise
+        /// nothing changes.
         /// </summary>
         private void toolDelete_Click(object sender, EventArgs e)
         {
             string xmlfile = string.Empty;
             if (!IsHighSystemVersion)
             {
-                xmlfile = commonClass.GetConfFileName(this.temp.Tag.ToString() + ".xml");
+                xmlfile = commonClass.GetConfFileName(this.rightClickedConfig.Tag.ToString() + ".xml");
             }
             else
             {
                 var localPathName = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
                 string xmlPath = localPathName + "\\G10XDriver\\DataBase";
-                xmlfile = xmlPath + "\\" + this.temp.Tag.ToString() + ".xml";
+                xmlfile = xmlPath + "\\" + this.rightClickedConfig.Tag.ToString() + ".xml";
             }
             if (QQMessageBox.Show(this, "是否删除该配置文件！", "提示", QQMessageBoxIcon.Question, QQMessageBoxButtons.OKCancel) == DialogResult.OK)
             {
                 if (File.Exists(xmlfile))
                 {
-                    this.liCongfigApp.RemoveAll((var => var.ConfigFileName == this.temp.Tag.ToString()));
+                    this.liConfigApp.RemoveAll((var => var.ConfigFileName == this.rightClickedConfig.Tag.ToString()));
                     File.Delete(xmlfile);
-                    this.temp.NormalImage = null;
-                    this.temp.HoverImage = null;
-                    this.temp.ToolTipText = null;
-                    this.temp.Tag = null;
+                    this.rightClickedConfig.NormalImage = null;
+                    this.rightClickedConfig.HoverImage = null;
+                    this.rightClickedConfig.ToolTipText = null;
+                    this.rightClickedConfig.Tag = null;
                     MouseEventArgs e1 = new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 1);
                     // When the deleted profile was the selected one, a synthetic click on
                     // ConfigOne falls back to the default profile.
-                    if (this.temp == picEx)
-                        ConfigTwo_MouseDown(ConfigOne, e1);
+                    if (this.rightClickedConfig == picEx)
+                        Config_MouseDown(ConfigOne, e1);
                 }
                 else { }
             }
             else { }
         }
         /// <summary>
-        /// Set by ConfigTwo_MouseDown on right-click. The ConfigMeun handlers read it.
+        /// Set by Config_MouseDown on right-click. The ConfigMenu handlers read it.
         /// </summary>
-        public PictureBoxEx temp = null;
+        public PictureBoxEx rightClickedConfig = null;
 
         /// <summary>
         /// The watcher entry is found by the tile's old application name, not by file name, and
@@ -2604,9 +2604,9 @@ namespace Alvovo
             alvovoConfig.addConfig = false;
             if (alvovoConfig.ShowDialog() == DialogResult.OK)
             {
-                foreach (var item in liCongfigApp)
+                foreach (var item in liConfigApp)
                 {
-                    if (item.AppName == temp.ToolTipText)
+                    if (item.AppName == rightClickedConfig.ToolTipText)
                     {
                         item.AppName = this.relateApp;
                         item.ConfigFileName = this.nowConfigName;
@@ -2626,10 +2626,10 @@ namespace Alvovo
                         break;
                     }
                 }
-                temp.NormalImage = nowImage;
-                temp.HoverImage = nowImage;
-                temp.Tag = this.nowConfigName;
-                temp.ToolTipText = relateApp;
+                rightClickedConfig.NormalImage = nowImage;
+                rightClickedConfig.HoverImage = nowImage;
+                rightClickedConfig.Tag = this.nowConfigName;
+                rightClickedConfig.ToolTipText = relateApp;
             }
         }
 
@@ -2663,7 +2663,7 @@ namespace Alvovo
                     if (hid.isDeviceDetected != isHaveDevice)
                     {
                         // A fresh arrival allows the next sync-end report through
-                        // hid_HaveReceiveDateEvent.
+                        // hid_HaveReceiveDataEvent.
                         haveReceive = true;
                         if (hid.isDeviceDetected)
                         {
@@ -2717,11 +2717,11 @@ namespace Alvovo
                         this.BringToFront();
                         this.Activate();
                         IntPtr foreHwnd = FileIO.GetForegroundWindow();
-                        Int32 foreHwndThreadID = FileIO.GetCurrentThreadId();
-                        Int32 fohchanghwndProcessID = FileIO.GetWindowThreadProcessId(foreHwnd, IntPtr.Zero);
-                        FileIO.AttachThreadInput(foreHwndThreadID, fohchanghwndProcessID, true);                        
+                        Int32 currentThreadID = FileIO.GetCurrentThreadId();
+                        Int32 foreHwndThreadID = FileIO.GetWindowThreadProcessId(foreHwnd, IntPtr.Zero);
+                        FileIO.AttachThreadInput(currentThreadID, foreHwndThreadID, true);                        
                         FileIO.BringWindowToTop(this.Handle);
-                        FileIO.AttachThreadInput(foreHwndThreadID, fohchanghwndProcessID, false);
+                        FileIO.AttachThreadInput(currentThreadID, foreHwndThreadID, false);
                     }
                     if (m.LParam.ToInt32() == 100)
                     {
@@ -2794,7 +2794,7 @@ namespace Alvovo
         /// Uses the first language list. It needs at least 24 entries, since indexes up to 23 are
         /// read; entries 0 and 4 are not used.
         /// </summary>
-        private void LoadLauguage()
+        private void LoadLanguage()
         {
             liLanArr = commonClass.GetLanguageList();
             List<string> lan = liLanArr[0];
@@ -2822,7 +2822,7 @@ namespace Alvovo
                 btnImport.ToolTipText = lan[19];
                 btnOut.ToolTipText = lan[20];
                 btnPrint.ToolTipText = lan[21];
-                btnCreatConfig.ToolTipText = lan[22];
+                btnCreateConfig.ToolTipText = lan[22];
                 ConfigOne.ToolTipText = lan[23];
             }
         }
@@ -2892,7 +2892,7 @@ namespace Alvovo
             this.btnCommandDelete = new ControlExs.ImageButton();
             this.btnHome = new ControlExs.PictureBoxEx();
             this.picBack = new ControlExs.PanelEx();
-            this.btnCreatConfig = new ControlExs.ImageButton();
+            this.btnCreateConfig = new ControlExs.ImageButton();
             this.ConfigOne = new ControlExs.PictureBoxEx();
             this.ConfigTwo = new ControlExs.PictureBoxEx();
             this.ConfigThree = new ControlExs.PictureBoxEx();
@@ -2920,10 +2920,10 @@ namespace Alvovo
             this.MenuOperate = new CRD.WinUI.Misc.ContextMenuStrip(this.components);
             this.toolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripEdit = new System.Windows.Forms.ToolStripMenuItem();
-            this.ConfigMeun = new CRD.WinUI.Misc.ContextMenuStrip(this.components);
+            this.ConfigMenu = new CRD.WinUI.Misc.ContextMenuStrip(this.components);
             this.toolEdit = new System.Windows.Forms.ToolStripMenuItem();
             this.toolDelete = new System.Windows.Forms.ToolStripMenuItem();
-            this.toolDefualt = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolDefault = new System.Windows.Forms.ToolStripMenuItem();
             this.lbVersion = new System.Windows.Forms.Label();
             ((System.ComponentModel.ISupportInitialize)(this.picBackImage)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.picturePro)).BeginInit();
@@ -2941,7 +2941,7 @@ namespace Alvovo
             ((System.ComponentModel.ISupportInitialize)(this.btnCommandDelete)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.btnHome)).BeginInit();
             this.picBack.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.btnCreatConfig)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnCreateConfig)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.ConfigOne)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.ConfigTwo)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.ConfigThree)).BeginInit();
@@ -2960,7 +2960,7 @@ namespace Alvovo
             this.contextMenuMain.SuspendLayout();
             this.contextMenu.SuspendLayout();
             this.MenuOperate.SuspendLayout();
-            this.ConfigMeun.SuspendLayout();
+            this.ConfigMenu.SuspendLayout();
             this.SuspendLayout();
             // 
             // label1
@@ -3300,7 +3300,7 @@ namespace Alvovo
             // picBack
             // 
             this.picBack.BackColor = System.Drawing.Color.FromArgb(79, 79, 81);
-            this.picBack.Controls.Add(this.btnCreatConfig);
+            this.picBack.Controls.Add(this.btnCreateConfig);
             this.picBack.Controls.Add(this.ConfigOne);
             this.picBack.Controls.Add(this.ConfigTwo);
             this.picBack.Controls.Add(this.ConfigThree);
@@ -3314,24 +3314,24 @@ namespace Alvovo
             this.picBack.Size = new System.Drawing.Size(238, 92);
             this.picBack.TabIndex = 63;
             // 
-            // btnCreatConfig
+            // btnCreateConfig
             // 
-            this.btnCreatConfig.BackColor = System.Drawing.Color.FromArgb(79, 79, 81);
-            this.btnCreatConfig.DialogResult = System.Windows.Forms.DialogResult.None;
-            this.btnCreatConfig.DownImage = null;
-            this.btnCreatConfig.HoverImage = Alvovo.Properties.Resources.addTwo;
-            this.btnCreatConfig.IsSmall = false;
-            this.btnCreatConfig.Location = new System.Drawing.Point(10, 28);
-            this.btnCreatConfig.Name = "btnCreatConfig";
-            this.btnCreatConfig.NormalImage = Alvovo.Properties.Resources.addOne;
-            this.btnCreatConfig.Size = new System.Drawing.Size(36, 35);
-            this.btnCreatConfig.SizeMode = System.Windows.Forms.PictureBoxSizeMode.CenterImage;
-            this.btnCreatConfig.TabIndex = 49;
-            this.btnCreatConfig.TabStop = false;
-            this.btnCreatConfig.ToolTipText = "新建配置文件";
-            this.btnCreatConfig.Click += new System.EventHandler(this.btnCreatConfig_Click);
-            this.btnCreatConfig.MouseEnter += new System.EventHandler(this.btnOne_MouseEnter);
-            this.btnCreatConfig.MouseLeave += new System.EventHandler(this.btnOne_MouseLeave);
+            this.btnCreateConfig.BackColor = System.Drawing.Color.FromArgb(79, 79, 81);
+            this.btnCreateConfig.DialogResult = System.Windows.Forms.DialogResult.None;
+            this.btnCreateConfig.DownImage = null;
+            this.btnCreateConfig.HoverImage = Alvovo.Properties.Resources.addTwo;
+            this.btnCreateConfig.IsSmall = false;
+            this.btnCreateConfig.Location = new System.Drawing.Point(10, 28);
+            this.btnCreateConfig.Name = "btnCreateConfig";
+            this.btnCreateConfig.NormalImage = Alvovo.Properties.Resources.addOne;
+            this.btnCreateConfig.Size = new System.Drawing.Size(36, 35);
+            this.btnCreateConfig.SizeMode = System.Windows.Forms.PictureBoxSizeMode.CenterImage;
+            this.btnCreateConfig.TabIndex = 49;
+            this.btnCreateConfig.TabStop = false;
+            this.btnCreateConfig.ToolTipText = "新建配置文件";
+            this.btnCreateConfig.Click += new System.EventHandler(this.btnCreateConfig_Click);
+            this.btnCreateConfig.MouseEnter += new System.EventHandler(this.btnOne_MouseEnter);
+            this.btnCreateConfig.MouseLeave += new System.EventHandler(this.btnOne_MouseLeave);
             // 
             // ConfigOne
             // 
@@ -3352,7 +3352,7 @@ namespace Alvovo
             this.ConfigOne.TabStop = false;
             this.ConfigOne.Tag = "dataBase";
             this.ConfigOne.ToolTipText = "默认配置文件";
-            this.ConfigOne.MouseDown += new System.Windows.Forms.MouseEventHandler(this.ConfigTwo_MouseDown);
+            this.ConfigOne.MouseDown += new System.Windows.Forms.MouseEventHandler(this.Config_MouseDown);
             // 
             // ConfigTwo
             // 
@@ -3370,7 +3370,7 @@ namespace Alvovo
             this.ConfigTwo.TabIndex = 73;
             this.ConfigTwo.TabStop = false;
             this.ConfigTwo.ToolTipText = null;
-            this.ConfigTwo.MouseDown += new System.Windows.Forms.MouseEventHandler(this.ConfigTwo_MouseDown);
+            this.ConfigTwo.MouseDown += new System.Windows.Forms.MouseEventHandler(this.Config_MouseDown);
             // 
             // ConfigThree
             // 
@@ -3388,7 +3388,7 @@ namespace Alvovo
             this.ConfigThree.TabIndex = 74;
             this.ConfigThree.TabStop = false;
             this.ConfigThree.ToolTipText = null;
-            this.ConfigThree.MouseDown += new System.Windows.Forms.MouseEventHandler(this.ConfigTwo_MouseDown);
+            this.ConfigThree.MouseDown += new System.Windows.Forms.MouseEventHandler(this.Config_MouseDown);
             // 
             // ConfigFour
             // 
@@ -3406,7 +3406,7 @@ namespace Alvovo
             this.ConfigFour.TabIndex = 75;
             this.ConfigFour.TabStop = false;
             this.ConfigFour.ToolTipText = null;
-            this.ConfigFour.MouseDown += new System.Windows.Forms.MouseEventHandler(this.ConfigTwo_MouseDown);
+            this.ConfigFour.MouseDown += new System.Windows.Forms.MouseEventHandler(this.Config_MouseDown);
             // 
             // ConfigSeven
             // 
@@ -3424,7 +3424,7 @@ namespace Alvovo
             this.ConfigSeven.TabIndex = 87;
             this.ConfigSeven.TabStop = false;
             this.ConfigSeven.ToolTipText = null;
-            this.ConfigSeven.MouseDown += new System.Windows.Forms.MouseEventHandler(this.ConfigTwo_MouseDown);
+            this.ConfigSeven.MouseDown += new System.Windows.Forms.MouseEventHandler(this.Config_MouseDown);
             // 
             // ConfigSix
             // 
@@ -3443,7 +3443,7 @@ namespace Alvovo
             this.ConfigSix.TabStop = false;
             this.ConfigSix.Tag = "dataBase";
             this.ConfigSix.ToolTipText = "默认配置文件";
-            this.ConfigSix.MouseDown += new System.Windows.Forms.MouseEventHandler(this.ConfigTwo_MouseDown);
+            this.ConfigSix.MouseDown += new System.Windows.Forms.MouseEventHandler(this.Config_MouseDown);
             // 
             // ConfigEight
             // 
@@ -3461,7 +3461,7 @@ namespace Alvovo
             this.ConfigEight.TabIndex = 88;
             this.ConfigEight.TabStop = false;
             this.ConfigEight.ToolTipText = null;
-            this.ConfigEight.MouseDown += new System.Windows.Forms.MouseEventHandler(this.ConfigTwo_MouseDown);
+            this.ConfigEight.MouseDown += new System.Windows.Forms.MouseEventHandler(this.Config_MouseDown);
             // 
             // ConfigFive
             // 
@@ -3479,7 +3479,7 @@ namespace Alvovo
             this.ConfigFive.TabIndex = 76;
             this.ConfigFive.TabStop = false;
             this.ConfigFive.ToolTipText = null;
-            this.ConfigFive.MouseDown += new System.Windows.Forms.MouseEventHandler(this.ConfigTwo_MouseDown);
+            this.ConfigFive.MouseDown += new System.Windows.Forms.MouseEventHandler(this.Config_MouseDown);
             // 
             // outerPanel
             // 
@@ -3715,18 +3715,18 @@ namespace Alvovo
             this.toolStripEdit.Text = "修改";
             this.toolStripEdit.Click += new System.EventHandler(this.toolStripEdit_Click);
             // 
-            // ConfigMeun
+            // ConfigMenu
             // 
-            this.ConfigMeun.Font = new System.Drawing.Font("SimSun", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.ConfigMeun.IsMarginColor = true;
-            this.ConfigMeun.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.ConfigMenu.Font = new System.Drawing.Font("SimSun", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.ConfigMenu.IsMarginColor = true;
+            this.ConfigMenu.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.toolEdit,
             this.toolDelete,
-            this.toolDefualt});
-            this.ConfigMeun.Name = "contextMenu";
-            this.ConfigMeun.ShowCheckMargin = true;
-            this.ConfigMeun.ShowImageMargin = false;
-            this.ConfigMeun.Size = new System.Drawing.Size(153, 92);
+            this.toolDefault});
+            this.ConfigMenu.Name = "contextMenu";
+            this.ConfigMenu.ShowCheckMargin = true;
+            this.ConfigMenu.ShowImageMargin = false;
+            this.ConfigMenu.Size = new System.Drawing.Size(153, 92);
             // 
             // toolEdit
             // 
@@ -3744,15 +3744,15 @@ namespace Alvovo
             this.toolDelete.Text = "删除";
             this.toolDelete.Click += new System.EventHandler(this.toolDelete_Click);
             // 
-            // toolDefualt
+            // toolDefault
             // 
-            this.toolDefualt.CheckOnClick = true;
-            this.toolDefualt.ForeColor = System.Drawing.Color.White;
-            this.toolDefualt.Name = "toolDefualt";
-            this.toolDefualt.Size = new System.Drawing.Size(152, 22);
-            this.toolDefualt.Text = "默认";
-            this.toolDefualt.Visible = false;
-            this.toolDefualt.Click += new System.EventHandler(this.toolDefualt_Click);
+            this.toolDefault.CheckOnClick = true;
+            this.toolDefault.ForeColor = System.Drawing.Color.White;
+            this.toolDefault.Name = "toolDefault";
+            this.toolDefault.Size = new System.Drawing.Size(152, 22);
+            this.toolDefault.Text = "默认";
+            this.toolDefault.Visible = false;
+            this.toolDefault.Click += new System.EventHandler(this.toolDefault_Click);
             // 
             // lbVersion
             // 
@@ -3828,7 +3828,7 @@ namespace Alvovo
             ((System.ComponentModel.ISupportInitialize)(this.btnCommandDelete)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.btnHome)).EndInit();
             this.picBack.ResumeLayout(false);
-            ((System.ComponentModel.ISupportInitialize)(this.btnCreatConfig)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnCreateConfig)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.ConfigOne)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.ConfigTwo)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.ConfigThree)).EndInit();
@@ -3847,7 +3847,7 @@ namespace Alvovo
             this.contextMenuMain.ResumeLayout(false);
             this.contextMenu.ResumeLayout(false);
             this.MenuOperate.ResumeLayout(false);
-            this.ConfigMeun.ResumeLayout(false);
+            this.ConfigMenu.ResumeLayout(false);
             this.ResumeLayout(false);
             this.PerformLayout();
         }
@@ -3869,7 +3869,7 @@ namespace Alvovo
         private System.Windows.Forms.Label label1;
         private System.Windows.Forms.Label label2;
         private System.Windows.Forms.NotifyIcon notifyIcon;
-        private ControlExs.ImageButton btnCreatConfig;
+        private ControlExs.ImageButton btnCreateConfig;
         private ControlExs.PanelEx panelBack;
         private System.Windows.Forms.Label lbtext;
         private ControlExs.ImageButton btnDrop;
@@ -3896,9 +3896,9 @@ namespace Alvovo
         private ControlExs.PictureBoxEx btn_mini;
         private ControlExs.PictureBoxEx btn_close;
         private System.Windows.Forms.PictureBox picBackImage;
-        private CRD.WinUI.Misc.ContextMenuStrip ConfigMeun;
+        private CRD.WinUI.Misc.ContextMenuStrip ConfigMenu;
         private System.Windows.Forms.ToolStripMenuItem toolEdit;
-        private System.Windows.Forms.ToolStripMenuItem toolDefualt;
+        private System.Windows.Forms.ToolStripMenuItem toolDefault;
         private System.Windows.Forms.ToolStripMenuItem toolDelete;
         private ControlExs.PanelEx picBack;
         private ControlExs.PictureBoxEx ConfigEight;

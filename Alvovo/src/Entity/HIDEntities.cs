@@ -33,6 +33,6 @@ namespace HIDClass.Entity
         /// <summary>
         /// 左侧面板相对主窗口的偏移
         /// </summary>
-        public static int nwidth2 = 110;
+        public static int leftPanelOffset = 110;
     }
 }

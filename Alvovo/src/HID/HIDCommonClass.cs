@@ -13,18 +13,18 @@ namespace GenericHid
     /// The HID layer: finds the keyboard, sends 8-byte output reports and decodes its input reports.
     /// Byte 0 is the report id 6; input reports carry CmdID, Mode, Gnumber, CmdDetail and three
     /// data bytes. CmdID 0 reports are stored assignments and are collected in licmdContent and
-    /// _liGCmdWholeEntity; 5 (the keyboard announces itself) is raised as HaveReceiveDateEventByte;
-    /// the others are raised as HaveReceiveDateEvent.
+    /// _liGCmdWholeEntity; 5 (the keyboard announces itself) is raised as HaveReceiveDataEventByte;
+    /// the others are raised as HaveReceiveDataEvent.
     /// </summary>
     public class HIDCommonClass
     {
-        public delegate void HaveReceiveDateHandler(CmdContentEntity entity);
+        public delegate void HaveReceiveDataHandler(CmdContentEntity entity);
 
         public delegate void HaveReceiveByteDataHandler(byte[] data);
 
-        public event HaveReceiveDateHandler HaveReceiveDateEvent;
+        public event HaveReceiveDataHandler HaveReceiveDataEvent;
 
-        public event HaveReceiveByteDataHandler HaveReceiveDateEventByte;
+        public event HaveReceiveByteDataHandler HaveReceiveDataEventByte;
 
         private Keyboard device = null;
 
@@ -57,7 +57,7 @@ namespace GenericHid
         /// <summary>
         /// Looks for the keyboard and opens it. An opened keyboard announces itself.
         /// </summary>
-        public void ExitfindMyDevice()
+        public void FindMyDevice()
         {
             if (device == null)
             {
@@ -76,7 +76,7 @@ namespace GenericHid
         /// </summary>
         public void OnDeviceChange(Message m)
         {
-            ExitfindMyDevice();
+            FindMyDevice();
         }
 
         public void SetDataOut(byte[] data)
@@ -114,8 +114,8 @@ namespace GenericHid
             entity.CmdDetail = data[4];
             if (entity.CmdID == 5)
             {
-                if (HaveReceiveDateEventByte != null)
-                    HaveReceiveDateEventByte(data);
+                if (HaveReceiveDataEventByte != null)
+                    HaveReceiveDataEventByte(data);
                 return;
             }
             if (entity.CmdID == 0)
@@ -127,8 +127,8 @@ namespace GenericHid
                 _isSyncEnd = true;
             if (entity.CmdID == 1)
                 WriteInLog("G键:" + entity.CmdDetail + "," + entity.Mode + "," + entity.Gnumber, 0);
-            if (HaveReceiveDateEvent != null)
-                HaveReceiveDateEvent(entity);
+            if (HaveReceiveDataEvent != null)
+                HaveReceiveDataEvent(entity);
         }
 
         /// <summary>
