@@ -160,12 +160,12 @@ namespace Alvovo
                 this.tbModeOne.Value = lightIndex - 1;
                 // 4 means the mode's light is off and 5 means White, which is shown with the
                 // SureColor image.
-                if (colorIndex != 4)
+                if (colorIndex != (int)ModeColor.Off)
                 {
                     // Substring(2) drops the "ff" alpha prefix, so FromHtml gets a six-digit hex
                     // colour. The result's Name then parses back to the same member.
                     ModeColor mode = (ModeColor)colorIndex;
-                    if (colorIndex != 5)
+                    if (colorIndex != (int)ModeColor.Any)
                         this.plM1.BackColor = System.Drawing.ColorTranslator.FromHtml("#" + mode.ToString().Substring(2));
                     else
                     {
@@ -193,10 +193,10 @@ namespace Alvovo
                 colorIndex = int.Parse(xn.Attributes["Color"].Value);
                 lightIndex = int.Parse(xn.Attributes["Light"].Value);
                 this.tbModeTwo.Value = lightIndex - 1;
-                if (colorIndex != 4)
+                if (colorIndex != (int)ModeColor.Off)
                 {
                     ModeColor mode = (ModeColor)colorIndex;
-                    if (colorIndex != 5)
+                    if (colorIndex != (int)ModeColor.Any)
                         this.plM2.BackColor = System.Drawing.ColorTranslator.FromHtml("#" + mode.ToString().Substring(2));
                     else
                     {
@@ -220,11 +220,11 @@ namespace Alvovo
                 colorIndex = int.Parse(xn.Attributes["Color"].Value);
                 lightIndex = int.Parse(xn.Attributes["Light"].Value);
                 this.tbModeThree.Value = lightIndex - 1;
-                if (colorIndex != 4)
+                if (colorIndex != (int)ModeColor.Off)
                 {
                     ModeColor mode = (ModeColor)colorIndex;
                      this.plM3.BackColor = Color.FromName(mode.ToString());
-                     if (colorIndex != 5)
+                     if (colorIndex != (int)ModeColor.Any)
                          this.plM3.BackColor = System.Drawing.ColorTranslator.FromHtml("#" + mode.ToString().Substring(2));
                      else
                      {
@@ -321,7 +321,7 @@ namespace Alvovo
             // so this must not run before a panel has been pressed.
             this.panelPress.BackColor = this.colorPicker.SelectColor;
             // White keeps the SureColor image so the colour stays recognisable as Any.
-            if (this.colorPicker.SelectColor.Name.ToString().ToLower() == "white")
+            if (this.colorPicker.SelectColor.Name.ToLower() == "white")
             {
                 this.panelPress.BackgroundImage = Properties.Resources.SureColor;
             }
@@ -369,15 +369,15 @@ namespace Alvovo
             // reset to 2. For example, saved Color=4 Light=4 is then sent and saved as Light=3.
             // Without a saved file nothing was loaded, so no mode was loaded as off.
             if (liEntity.Count == 0) return;
-            if (liEntity[0].lightIndex == 4 && !chkM1.Checked && liEntity[0].colorIndex == 4)
+            if (liEntity[0].lightIndex == 4 && !chkM1.Checked && liEntity[0].colorIndex == (int)ModeColor.Off)
             {
                 tbModeOne.Value = 2;
             }
-            if (liEntity[1].lightIndex == 4 && !chkM2.Checked && liEntity[1].colorIndex == 4)
+            if (liEntity[1].lightIndex == 4 && !chkM2.Checked && liEntity[1].colorIndex == (int)ModeColor.Off)
             {
                 tbModeTwo.Value = 2;
             }
-            if (liEntity[2].lightIndex == 4 && !chkM3.Checked && liEntity[2].colorIndex == 4)
+            if (liEntity[2].lightIndex == 4 && !chkM3.Checked && liEntity[2].colorIndex == (int)ModeColor.Off)
             {
                 tbModeThree.Value = 2;
             } //解决双灯时的亮度传输
@@ -388,8 +388,6 @@ namespace Alvovo
         /// </summary>
         private void SendDataToDevice()
         {
-            GenericHid.HIDCommonClass hi = this.lannerioStart.hid;
-
             // Bytes 6 and 7 are never set and go out as zero.
             byte[] sends = new byte[8];
             sends[0] = 0x06;
@@ -412,7 +410,7 @@ namespace Alvovo
             modeLight = tbModeThree.Value + 1;
             sends[5] = (byte)(modeColor + modeLight);
 
-            hi.SetDataOut(sends);
+            this.lannerioStart.hid.SetDataOut(sends);
         }
 
         /// <summary>
@@ -482,12 +480,12 @@ namespace Alvovo
             {
                 // A checked off box wins over the panel colour, so the mode reports 4 whatever
                 // colour it shows.
-                if (this.chkM1.Checked) return 4;
+                if (this.chkM1.Checked) return (int)ModeColor.Off;
                 else
                 {
                     // A colour built from a hex value has a Name that is its lowercase ARGB hex,
                     // such as "ffe71e2c". That is why it matches the enum member names.
-                    name = this.plM1.BackColor.Name.ToString();
+                    name = this.plM1.BackColor.Name;
                     if (name.ToLower() == "white") name = "Any";
                     // Enum.Parse throws if the name matches no member, so a panel colour must be
                     // one of the three enum colours or White.
@@ -497,10 +495,10 @@ namespace Alvovo
             }
             else if (mode == 2)
             {
-                if (this.chkM2.Checked) return 4;
+                if (this.chkM2.Checked) return (int)ModeColor.Off;
                 else
                 {
-                    name = this.plM2.BackColor.Name.ToString();
+                    name = this.plM2.BackColor.Name;
                     if (name.ToLower() == "white") name = "Any";
                     modeColor = (ModeColor)Enum.Parse(typeof(ModeColor), name);
                     return (int)modeColor;
@@ -508,10 +506,10 @@ namespace Alvovo
             }
             else if (mode == 3)
             {
-                if (this.chkM3.Checked) return 4;
+                if (this.chkM3.Checked) return (int)ModeColor.Off;
                 else
                 {
-                    name = this.plM3.BackColor.Name.ToString();
+                    name = this.plM3.BackColor.Name;
                     if (name.ToLower() == "white") name = "Any";
                     modeColor = (ModeColor)Enum.Parse(typeof(ModeColor), name);
                     return (int)modeColor;  

@@ -453,8 +453,7 @@ namespace Alvovo
             hid.licmdContent.Clear();
             hid._liGCmdWholeEntity.Clear();
             hid._isSyncEnd = false;
-            byte[] temp = new byte[] { 6, 4, 1, 0, 0, 0, 0, 0 };
-            hid.SetDataOut(temp);
+            hid.SetDataOut(new byte[] { 6, 4, 1, 0, 0, 0, 0, 0 });
         }
 
         /// <summary>
@@ -851,11 +850,11 @@ namespace Alvovo
 
                         // Each profile root needs RelatedPic (a Base64 image), RelatedApp and
                         // IsLockApp. A missing attribute throws and aborts the whole load.
-                        string reString = xn.Attributes["RelatedPic"].Value.ToString();
+                        string reString = xn.Attributes["RelatedPic"].Value;
                         // The profile joins liConfigApp before a tile is looked for. An eighth or
                         // later profile still takes part in application watching but gets no tile,
                         // so InvokeMethod cannot select it.
-                        AddConfigApp(xn.Attributes["RelatedApp"].Value.ToString(),xn.Attributes["IsLockApp"].Value.ToString(),Path.GetFileNameWithoutExtension(fsinfo.Name));
+                        AddConfigApp(xn.Attributes["RelatedApp"].Value,xn.Attributes["IsLockApp"].Value,Path.GetFileNameWithoutExtension(fsinfo.Name));
                         byte[] arr = System.Convert.FromBase64String(reString);
                         MemoryStream ms = new MemoryStream(arr);
                         // A bitmap read from a stream needs the stream for its whole life, so a copy is kept.
@@ -867,7 +866,7 @@ namespace Alvovo
                             ConfigTwo.NormalImage = bmp;
                             ConfigTwo.HoverImage = bmp;
                             ConfigTwo.Tag = Path.GetFileNameWithoutExtension(fsinfo.Name);
-                            ConfigTwo.ToolTipText = xn.Attributes["RelatedApp"].Value. ToString();                           
+                            ConfigTwo.ToolTipText = xn.Attributes["RelatedApp"].Value;                           
                             // When no file matches sendConfig, picEx keeps its previous tile,
                             // which is ConfigOne at start-up.
                             if (ConfigTwo.Tag.ToString() == sendConfig)
@@ -882,7 +881,7 @@ namespace Alvovo
                             ConfigThree.NormalImage = bmp;
                             ConfigThree.HoverImage = bmp;
                             ConfigThree.Tag = Path.GetFileNameWithoutExtension(fsinfo.Name);
-                            ConfigThree.ToolTipText = xn.Attributes["RelatedApp"].Value.ToString();
+                            ConfigThree.ToolTipText = xn.Attributes["RelatedApp"].Value;
                             if (ConfigThree.Tag.ToString() == sendConfig)
                             {
                                 this.ConfigOne.BackgroundImage = null;
@@ -895,7 +894,7 @@ namespace Alvovo
                             ConfigFour.NormalImage = bmp;
                             ConfigFour.HoverImage = bmp;
                             ConfigFour.Tag = Path.GetFileNameWithoutExtension(fsinfo.Name);
-                            ConfigFour.ToolTipText = xn.Attributes["RelatedApp"].Value.ToString();
+                            ConfigFour.ToolTipText = xn.Attributes["RelatedApp"].Value;
                             if (ConfigFour.Tag.ToString() == sendConfig)
                             {
                                 this.ConfigOne.BackgroundImage = null;
@@ -908,7 +907,7 @@ namespace Alvovo
                             ConfigFive.NormalImage = bmp;
                             ConfigFive.HoverImage = bmp;
                             ConfigFive.Tag = Path.GetFileNameWithoutExtension(fsinfo.Name);
-                            ConfigFive.ToolTipText = xn.Attributes["RelatedApp"].Value.ToString();
+                            ConfigFive.ToolTipText = xn.Attributes["RelatedApp"].Value;
                             if (ConfigFive.Tag.ToString() == sendConfig)
                             {
                                 this.ConfigOne.BackgroundImage = null;
@@ -921,7 +920,7 @@ namespace Alvovo
                             ConfigSix.NormalImage = bmp;
                             ConfigSix.HoverImage = bmp;
                             ConfigSix.Tag = Path.GetFileNameWithoutExtension(fsinfo.Name);
-                            ConfigSix.ToolTipText = xn.Attributes["RelatedApp"].Value.ToString();
+                            ConfigSix.ToolTipText = xn.Attributes["RelatedApp"].Value;
                             if (ConfigSix.Tag.ToString() == sendConfig)
                             {
                                 this.ConfigOne.BackgroundImage = null;
@@ -934,7 +933,7 @@ namespace Alvovo
                             ConfigSeven.NormalImage = bmp;
                             ConfigSeven.HoverImage = bmp;
                             ConfigSeven.Tag = Path.GetFileNameWithoutExtension(fsinfo.Name);
-                            ConfigSeven.ToolTipText = xn.Attributes["RelatedApp"].Value.ToString();
+                            ConfigSeven.ToolTipText = xn.Attributes["RelatedApp"].Value;
                             if (ConfigSeven.Tag.ToString() == sendConfig)
                             {
                                 this.ConfigOne.BackgroundImage = null;
@@ -947,7 +946,7 @@ namespace Alvovo
                             ConfigEight.NormalImage = bmp;
                             ConfigEight.HoverImage = bmp;
                             ConfigEight.Tag = Path.GetFileNameWithoutExtension(fsinfo.Name);
-                            ConfigEight.ToolTipText = xn.Attributes["RelatedApp"].Value.ToString();                           
+                            ConfigEight.ToolTipText = xn.Attributes["RelatedApp"].Value;                           
                             if (ConfigEight.Tag.ToString() == sendConfig)
                             {
                                 this.ConfigOne.BackgroundImage = null;
@@ -982,7 +981,7 @@ namespace Alvovo
                 xmlDoc.Load(globalConfigPath);
                 XmlNode xn = xmlDoc.SelectSingleNode("//VoiceStatus");
                 // Only the text "1" turns voice on. A missing file turns it off.
-                CommonClass.IsVoiceOpen =  xn.InnerText == "1"? true : false;
+                CommonClass.IsVoiceOpen =  xn.InnerText == "1";
             }
             else
             {
@@ -1013,7 +1012,7 @@ namespace Alvovo
             ConfigAppEntity temp = new ConfigAppEntity();
             temp.AppName = appName;
             temp.ConfigFileName = fileName;
-            temp.IsLock = isLockApp == "1"? true : false;
+            temp.IsLock = isLockApp == "1";
             foreach (var item in Process.GetProcesses())
             {
                 if (item.ProcessName == appName)
@@ -1164,8 +1163,7 @@ namespace Alvovo
                     alvovoRight.ChangeBack();
                 }
             }
-            byte[] temp = new byte[] { 6, 13, 7, 1, 0, 0, 0, 0 };
-            hid.SetDataOut(temp);
+            hid.SetDataOut(new byte[] { 6, 13, 7, 1, 0, 0, 0, 0 });
         }
 
         private void btnTwo_Click(object sender, EventArgs e)
@@ -1190,8 +1188,7 @@ namespace Alvovo
                     alvovoRight.ChangeBack();
                 }
             }
-            byte[] temp = new byte[] { 6, 13, 7, 2, 0, 0, 0, 0 };
-            hid.SetDataOut(temp);
+            hid.SetDataOut(new byte[] { 6, 13, 7, 2, 0, 0, 0, 0 });
         }
 
         private void btnThree_Click(object sender, EventArgs e)
@@ -1217,8 +1214,7 @@ namespace Alvovo
                     alvovoRight.ChangeBack();
                 }
             }
-            byte[] temp = new byte[] { 6, 13, 7, 3, 0, 0, 0, 0 };
-            hid.SetDataOut(temp);
+            hid.SetDataOut(new byte[] { 6, 13, 7, 3, 0, 0, 0, 0 });
         }
 
         private void btnOne_MouseEnter(object sender, System.EventArgs e)
@@ -1549,8 +1545,7 @@ namespace Alvovo
         /// </summary>
         public Point GetCommandPosition()
         {
-            int count = this.plCommand.Controls.Count;
-            int countNow = count + 1;
+            int countNow = this.plCommand.Controls.Count + 1;
             int x, y;
             // A multiple of four is the last column of row countNow / 4 - 1, counted from zero.
             if (countNow % 4 == 0)
@@ -1617,8 +1612,7 @@ namespace Alvovo
                     x = ((wNow % 4) - 1) * 115 + 9 * (wNow % 4);
                     y = wNow / 4 * 21 + (wNow / 4 + 1) * 10;
                 }
-                Control temp = plCommand.Controls[i];
-                temp.Location = new Point(x, y - this.vScrollBarEx.Value);
+                plCommand.Controls[i].Location = new Point(x, y - this.vScrollBarEx.Value);
             }
         }
 
@@ -2144,7 +2138,7 @@ namespace Alvovo
                 {
                     // Rounded to two places before scaling: 7 of 12 gives 0.58, shown as "58%". An
                     // empty list leaves the label unchanged.
-                    double sd = Math.Round((double)cmdIndex / (double)hid.liGCmdWholeEntity.Count, 2);
+                    double sd = Math.Round((double)cmdIndex / hid.liGCmdWholeEntity.Count, 2);
                     lbPro.Text = (sd * 100).ToString() + "%";
                 }
             }
@@ -2169,7 +2163,7 @@ namespace Alvovo
                 // ConfigOne is the built-in default (Tag "dataBase") and gets no edit/delete menu.
                 if (rightClickedConfig != this.ConfigOne)
                 {
-                    ConfigMenu.Show((PictureBoxEx)sender, e.Location);
+                    ConfigMenu.Show(rightClickedConfig, e.Location);
                 }
             }
             else
@@ -2186,7 +2180,7 @@ namespace Alvovo
                     }
                     picEx = sender as PictureBoxEx;
                     if (picEx.NormalImage != null)
-                        ((PictureBoxEx)sender).BackgroundImage = Alvovo.Properties.Resources.picFile;
+                        picEx.BackgroundImage = Alvovo.Properties.Resources.picFile;
                     Config_ClickCommon();
                 }
             }
@@ -2225,8 +2219,7 @@ namespace Alvovo
             CommonClass.WriteDefaultConfig(this.defaultConfig + "|" + sendConfig);
             if (this.picEx.Tag != null)
             {
-                byte[] temp = new byte[] { 6, 13, 9, 1, 2, 3, 0, 0 };
-                hid.SetDataOut(temp);
+                hid.SetDataOut(new byte[] { 6, 13, 9, 1, 2, 3, 0, 0 });
             }
         }
 
@@ -2303,9 +2296,9 @@ namespace Alvovo
                 XmlNode xn = xmlDoc.SelectSingleNode("//Root");
                 if (xn.Attributes["RelatedAppPath"] != null)
                 {
-                    string reApp = xn.Attributes["RelatedApp"].Value.ToString();
+                    string reApp = xn.Attributes["RelatedApp"].Value;
                     string fileString = Path.GetFileNameWithoutExtension(UserConfig);
-                    string reString = xn.Attributes["RelatedPic"].Value.ToString();
+                    string reString = xn.Attributes["RelatedPic"].Value;
                     byte[] arr = System.Convert.FromBase64String(reString);
                     MemoryStream ms = new MemoryStream(arr);
                     // A bitmap read from a stream needs the stream for its whole life, so a copy is kept.
@@ -2317,16 +2310,16 @@ namespace Alvovo
                     ConfigAppEntity temp = liConfigApp.Find(var => var.ConfigFileName == fileString);
                     if (temp == null)
                     {
-                        AddConfigApp(xn.Attributes["RelatedApp"].Value.ToString(), xn.Attributes["IsLockApp"].Value.ToString(), fileString);
+                        AddConfigApp(xn.Attributes["RelatedApp"].Value, xn.Attributes["IsLockApp"].Value, fileString);
                     }
                     else
                     {
-                        temp.AppName = xn.Attributes["RelatedApp"].Value.ToString();
+                        temp.AppName = xn.Attributes["RelatedApp"].Value;
                         temp.ConfigFileName = fileString;
-                        temp.IsLock = xn.Attributes["IsLockApp"].Value == "1" ? true : false;                        
+                        temp.IsLock = xn.Attributes["IsLockApp"].Value == "1";                        
                         foreach (var item in Process.GetProcesses())
                         {
-                            if (item.ProcessName == xn.Attributes["RelatedApp"].Value.ToString())
+                            if (item.ProcessName == xn.Attributes["RelatedApp"].Value)
                             {
                                 temp.IsStart = true;
                                 break;
@@ -2578,11 +2571,10 @@ namespace Alvovo
                     this.rightClickedConfig.HoverImage = null;
                     this.rightClickedConfig.ToolTipText = null;
                     this.rightClickedConfig.Tag = null;
-                    MouseEventArgs e1 = new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 1);
                     // When the deleted profile was the selected one, a synthetic click on
                     // ConfigOne falls back to the default profile.
                     if (this.rightClickedConfig == picEx)
-                        Config_MouseDown(ConfigOne, e1);
+                        Config_MouseDown(ConfigOne, new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 1));
                 }
                 else { }
             }
@@ -2855,8 +2847,7 @@ namespace Alvovo
                 }
                 if (this.picEx.Tag != null)
                 {
-                    byte[] data = new byte[] { 6, 13, 9, 1, 2, 3, 0, 0 };
-                    hid.SetDataOut(data);
+                    hid.SetDataOut(new byte[] { 6, 13, 9, 1, 2, 3, 0, 0 });
                 }
                 alvovoLeft.ChangeBack();
                 alvovoRight.ChangeBack();
