@@ -34,15 +34,15 @@ namespace Alvovo.Tests
             using (TestApp app = new TestApp(prepareData: DataTests.TwoCommands))
             {
                 Assert.True(app.Form.hid._isSyncEnd);
-                Assert.Same(TestApp.Get<PictureBoxEx>(app.Form, "ConfigOne"), app.Form.picEx);
+                Assert.Same(TestApp.Get<PictureBoxEx>(app.Form, "ConfigOne"), app.Form.selectedConfig);
                 Assert.Equal(new[] { "问候", "主页" }, app.Tiles());
-                Assert.True(TestApp.Get<System.Threading.Thread>(app.Form, "t").IsAlive);
+                Assert.True(TestApp.Get<System.Threading.Thread>(app.Form, "watcherThread").IsAlive);
                 TestApp.Pump(() => TestApp.Keyboard.Mode == 1);
                 // The keyboard is plugged in again (WndProc lets its sync end through): the old watcher ends.
-                System.Threading.Thread first = TestApp.Get<System.Threading.Thread>(app.Form, "t");
+                System.Threading.Thread first = TestApp.Get<System.Threading.Thread>(app.Form, "watcherThread");
                 TestApp.Set(app.Form, "haveReceive", true);
                 TestApp.Call(app.Form, "hid_HaveReceiveByteDataEvent", new byte[8]);
-                TestApp.Pump(() => TestApp.Get<System.Threading.Thread>(app.Form, "t") != first);
+                TestApp.Pump(() => TestApp.Get<System.Threading.Thread>(app.Form, "watcherThread") != first);
                 TestApp.Pump(() => !first.IsAlive, 3000);
             }
         }

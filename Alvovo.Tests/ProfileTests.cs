@@ -86,7 +86,7 @@ namespace Alvovo.Tests
                 HidTests.SelectWork(app);
             using (TestApp app = new TestApp(keepData: true))
             {
-                Assert.Same(Tile(app, "ConfigTwo"), app.Form.picEx);
+                Assert.Same(Tile(app, "ConfigTwo"), app.Form.selectedConfig);
                 Assert.Equal(new[] { "签名" }, app.Tiles());
             }
         }
@@ -122,7 +122,7 @@ namespace Alvovo.Tests
                 app.Click("toolDelete_Click");
                 Assert.False(File.Exists(Path.Combine(TestApp.Data, "work.xml")));
                 Assert.Null(Tile(app, "ConfigTwo").NormalImage);
-                Assert.Same(Tile(app, "ConfigOne"), app.Form.picEx);
+                Assert.Same(Tile(app, "ConfigOne"), app.Form.selectedConfig);
                 Assert.Equal(new[] { "问候", "主页" }, app.Tiles());
                 Assert.Equal(new[] { "是否删除该配置文件！", "是否删除该配置文件！" }, app.Messages);
             }
@@ -171,7 +171,7 @@ namespace Alvovo.Tests
             }))
             using (Process watched = Process.Start(Program, "30"))
             {
-                TestApp.Pump(() => app.Form.picEx == Tile(app, "ConfigTwo"));
+                TestApp.Pump(() => app.Form.selectedConfig == Tile(app, "ConfigTwo"));
                 watched.Kill();
                 Assert.Equal("dataBase|work", File.ReadAllText(Path.Combine(TestApp.Data, "DefaultConfig.txt")));
             }

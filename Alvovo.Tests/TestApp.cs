@@ -45,7 +45,7 @@ namespace Alvovo.Tests
             Form = new LannerioStart();
             Form.Show();
             if (keyboard)
-                Pump(() => Get<Thread>(Form, "t") != null);
+                Pump(() => Get<Thread>(Form, "watcherThread") != null);
             else
                 Pump(() => !Form.Visible);
         }
@@ -193,7 +193,7 @@ namespace Alvovo.Tests
             answerer.Stop();
             // The watcher clears endThread when it starts, so it is also made a background thread.
             Set(Form, "endThread", true);
-            Thread watcher = Get<Thread>(Form, "t");
+            Thread watcher = Get<Thread>(Form, "watcherThread");
             if (watcher != null)
                 watcher.IsBackground = true;
             Set(Form, "_openFlag", false);

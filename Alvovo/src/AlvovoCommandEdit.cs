@@ -8,7 +8,7 @@ namespace Alvovo
 {
     /// <summary>
     /// 命令编辑: adds (OperateType 0) or edits (1) a library command of the owner's current profile.
-    /// OK saves it, leaves its name and type in the owner's cmdType and returns OK; 删除 removes it
+    /// OK saves it, leaves its name and type in the owner's currentCmd and returns OK; 删除 removes it
     /// and leaves type 0.
     /// </summary>
     public class AlvovoCommandEdit : Form
@@ -162,7 +162,7 @@ namespace Alvovo
                 lannerioStart.commonClass.UpdateCmdData(editEntity, entity, lannerioStart.sendConfig);
                 lannerioStart.liCmdWholeEntity[lannerioStart.liCmdWholeEntity.IndexOf(editEntity)] = entity;
             }
-            lannerioStart.cmdType = new CmdEntity { cmdName = entity.cmdName, cmdType = type };
+            lannerioStart.currentCmd = new CmdEntity { cmdName = entity.cmdName, cmdType = type };
             this.DialogResult = DialogResult.OK;
         }
 
@@ -173,7 +173,7 @@ namespace Alvovo
                 lannerioStart.commonClass.DeleteCmdData(editEntity, lannerioStart.sendConfig);
                 lannerioStart.liCmdWholeEntity.Remove(editEntity);
             }
-            lannerioStart.cmdType = new CmdEntity { cmdName = cmdEntity.cmdName, cmdType = 0 };
+            lannerioStart.currentCmd = new CmdEntity { cmdName = cmdEntity.cmdName, cmdType = 0 };
             this.DialogResult = DialogResult.OK;
         }
 

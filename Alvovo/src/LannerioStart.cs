@@ -50,7 +50,7 @@ namespace Alvovo
         /// Scratch command: LoadCmd writes it for each library command, the command dialogs leave
         /// their result in it, and AddCommand and toolStripEdit_Click read it.
         /// </summary>
-        public CmdEntity cmdType
+        public CmdEntity currentCmd
         {
             get;set;
         }
@@ -111,14 +111,14 @@ namespace Alvovo
 
         bool isHaveDevice;
         public bool IsHighSystemVersion;
-        public PictureBoxEx picEx = null;
+        public PictureBoxEx selectedConfig = null;
         public string defaultConfig = string.Empty;
         public string sendConfig = string.Empty;
         public List<ConfigAppEntity> liConfigApp = new List<ConfigAppEntity>();
         /// <summary>
         /// Watcher thread running FindStartAppAfter. endThread asks it to stop.
         /// </summary>
-        System.Threading.Thread t = null;
+        System.Threading.Thread watcherThread = null;
         bool endThread = false;
         /// <summary>
         /// Gate for sync-end reports. See hid_HaveReceiveDataEvent and WndProc.
@@ -209,11 +209,11 @@ namespace Alvovo
             // directly. With this check off, WinForms no longer throws for those cross-thread
             // accesses.
             Control.CheckForIllegalCrossThreadCalls = false;
-            picEx = ConfigOne;
+            selectedConfig = ConfigOne;
             hid.HaveReceiveDataEvent += new HIDCommonClass.HaveReceiveDataHandler(hid_HaveReceiveDataEvent);
             hid.HaveReceiveDataEventByte += new HIDCommonClass.HaveReceiveByteDataHandler(hid_HaveReceiveByteDataEvent);
             btnHome.NormalImage = Alvovo.Properties.Resources.HomeBack;
-            cmdType = new CmdEntity();
+            currentCmd = new CmdEntity();
             QQMessageBox.MesgIcon = Alvovo.Properties.Resources.Gicon;
             QQMessageBox.BackgroundImg = Alvovo.Properties.Resources.backImg;
             alvovoLeft = new AlvovoLeft();
@@ -259,9 +259,9 @@ namespace Alvovo
             try
             {
                 // The loop stops when endThread is set, or when a newer watcher has taken its place
-                // in t, since each new watcher clears endThread. The thread is a foreground thread,
-                // which is one reason the exit paths end the process with Kill.
-                while (!endThread && t == Thread.CurrentThread)
+                // in watcherThread, since each new watcher clears endThread. The thread is a
+                // foreground thread, which is one reason the exit paths end the process with Kill.
+                while (!endThread && watcherThread == Thread.CurrentThread)
                 {
                     MethodInvoker tempAction = null;
                     Process temPro = null;
@@ -462,7 +462,7 @@ namespace Alvovo
         /// </summary>
         private void DoAfterSyncEnd()
         {
-            if (t != null)
+            if (watcherThread != null)
                 endThread = true;
             // Must run before the reload below, so GetCommandFromXml reads the merged data.
             commonClass.CompareLocalData(hid.liGCmdWholeEntity);
@@ -470,13 +470,13 @@ namespace Alvovo
             // duplicates.
             liConfigApp.Clear();
             LoadConfig();
-            liCmdWholeEntity = commonClass.GetCommandFromXml(this.picEx.Tag.ToString(), true);
+            liCmdWholeEntity = commonClass.GetCommandFromXml(this.selectedConfig.Tag.ToString(), true);
             // AddCommand places each tile by the current control count, so the panel must be empty
             // before LoadCmd refills it.
             this.plCommand.Controls.Clear();
             LoadCmd();
-            t = new Thread(new ThreadStart(() => { FindStartAppAfter(); })); 
-            t.Start();
+            watcherThread = new Thread(new ThreadStart(() => { FindStartAppAfter(); })); 
+            watcherThread.Start();
         }
 
         /// <summary>
@@ -867,13 +867,13 @@ namespace Alvovo
                             ConfigTwo.HoverImage = bmp;
                             ConfigTwo.Tag = Path.GetFileNameWithoutExtension(fsinfo.Name);
                             ConfigTwo.ToolTipText = xn.Attributes["RelatedApp"].Value;                           
-                            // When no file matches sendConfig, picEx keeps its previous tile,
+                            // When no file matches sendConfig, selectedConfig keeps its previous tile,
                             // which is ConfigOne at start-up.
                             if (ConfigTwo.Tag.ToString() == sendConfig)
                             {
                                 this.ConfigOne.BackgroundImage = null;
                                 this.ConfigTwo.BackgroundImage = Alvovo.Properties.Resources.picFile;
-                                picEx = ConfigTwo;
+                                selectedConfig = ConfigTwo;
                             }
                         }
                         else if (ConfigThree.NormalImage == null)
@@ -886,7 +886,7 @@ namespace Alvovo
                             {
                                 this.ConfigOne.BackgroundImage = null;
                                 this.ConfigThree.BackgroundImage = Alvovo.Properties.Resources.picFile;
-                                picEx = ConfigThree;
+                                selectedConfig = ConfigThree;
                             }
                         }
                         else if (ConfigFour.NormalImage == null)
@@ -899,7 +899,7 @@ namespace Alvovo
                             {
                                 this.ConfigOne.BackgroundImage = null;
                                 this.ConfigFour.BackgroundImage = Alvovo.Properties.Resources.picFile;
-                                picEx = ConfigFour;
+                                selectedConfig = ConfigFour;
                             }
                         }
                         else if (ConfigFive.NormalImage == null)
@@ -912,7 +912,7 @@ namespace Alvovo
                             {
                                 this.ConfigOne.BackgroundImage = null;
                                 this.ConfigFive.BackgroundImage = Alvovo.Properties.Resources.picFile;
-                                picEx = ConfigFive;
+                                selectedConfig = ConfigFive;
                             }
                         }
                         else if (ConfigSix.NormalImage == null)
@@ -925,7 +925,7 @@ namespace Alvovo
                             {
                                 this.ConfigOne.BackgroundImage = null;
                                 this.ConfigSix.BackgroundImage = Alvovo.Properties.Resources.picFile;
-                                picEx = ConfigSix;
+                                selectedConfig = ConfigSix;
                             }
                         }
                         else if (ConfigSeven.NormalImage == null)
@@ -938,7 +938,7 @@ namespace Alvovo
                             {
                                 this.ConfigOne.BackgroundImage = null;
                                 this.ConfigSeven.BackgroundImage = Alvovo.Properties.Resources.picFile;
-                                picEx = ConfigSeven;
+                                selectedConfig = ConfigSeven;
                             }
                         }
                         else if (ConfigEight.NormalImage == null)
@@ -951,7 +951,7 @@ namespace Alvovo
                             {
                                 this.ConfigOne.BackgroundImage = null;
                                 this.ConfigEight.BackgroundImage = Alvovo.Properties.Resources.picFile;
-                                picEx = ConfigEight;
+                                selectedConfig = ConfigEight;
                             }
                         }
                         else
@@ -1217,12 +1217,12 @@ namespace Alvovo
             hid.SetDataOut(new byte[] { 6, 13, 7, 3, 0, 0, 0, 0 });
         }
 
-        private void btnOne_MouseEnter(object sender, System.EventArgs e)
+        private void button_MouseEnter(object sender, System.EventArgs e)
         {
             this.Cursor = Cursors.Hand;
         }
 
-        private void btnOne_MouseLeave(object sender, System.EventArgs e)
+        private void button_MouseLeave(object sender, System.EventArgs e)
         {
             this.Cursor = Cursors.Default;
         }
@@ -1230,7 +1230,7 @@ namespace Alvovo
         #endregion       
 
         /// <summary>
-        /// AddCommand builds the tile from cmdType as it stands after the dialog. Focus goes back
+        /// AddCommand builds the tile from currentCmd as it stands after the dialog. Focus goes back
         /// to the last selected tile either way.
         /// </summary>
         private void btnCommandAdd_Click(object sender, EventArgs e)
@@ -1298,8 +1298,8 @@ namespace Alvovo
             {
                 if (temp_Entity.mode == 0)
                 {
-                    cmdType.cmdName = temp_Entity.cmdName;
-                    cmdType.cmdType = temp_Entity.cmdType;
+                    currentCmd.cmdName = temp_Entity.cmdName;
+                    currentCmd.cmdType = temp_Entity.cmdType;
                     AddCommand();
                 }
             }
@@ -1330,7 +1330,7 @@ namespace Alvovo
         /// </summary>
         public void AddCommand()
         {
-            // Appends one library tile to plCommand from cmdType. Tag keeps the type 1 to 6 as a
+            // Appends one library tile to plCommand from currentCmd. Tag keeps the type 1 to 6 as a
             // boxed int, and the focus and mouse handlers cast it back with (int).
             ImageButton imageButton = new ImageButton();
             imageButton.IsSmall = true;
@@ -1340,46 +1340,46 @@ namespace Alvovo
             
             // A type outside 1 to 6 leaves Tag null, and the (int) casts in the focus handlers
             // would then throw.
-            if (cmdType.cmdType == 1)
+            if (currentCmd.cmdType == 1)
             {
                 imageButton.HoverImage = Alvovo.Properties.Resources.grandHover;
                 imageButton.NormalImage = Alvovo.Properties.Resources.grandNormal;
-                imageButton.Text = cmdType.cmdName;
+                imageButton.Text = currentCmd.cmdName;
                 imageButton.Tag = 1;
             }
-            if (cmdType.cmdType == 2)
+            if (currentCmd.cmdType == 2)
             {
                 imageButton.HoverImage = Alvovo.Properties.Resources.textHover;
                 imageButton.NormalImage = Alvovo.Properties.Resources.textNormal;
-                imageButton.Text = cmdType.cmdName;
+                imageButton.Text = currentCmd.cmdName;
                 imageButton.Tag = 2;
             }
-            if (cmdType.cmdType == 3)
+            if (currentCmd.cmdType == 3)
             {
                 imageButton.HoverImage = Alvovo.Properties.Resources.mouseHover;
                 imageButton.NormalImage = Alvovo.Properties.Resources.mouseNormal;
-                imageButton.Text = cmdType.cmdName;
+                imageButton.Text = currentCmd.cmdName;
                 imageButton.Tag = 3;
             }
-            if (cmdType.cmdType == 4)
+            if (currentCmd.cmdType == 4)
             {
                 imageButton.HoverImage = Alvovo.Properties.Resources.mediaHover;
                 imageButton.NormalImage = Alvovo.Properties.Resources.mediaNormal;
-                imageButton.Text = cmdType.cmdName;
+                imageButton.Text = currentCmd.cmdName;
                 imageButton.Tag = 4;
             }
-            if (cmdType.cmdType == 5)
+            if (currentCmd.cmdType == 5)
             {
                 imageButton.HoverImage = Alvovo.Properties.Resources.fastHover;
                 imageButton.NormalImage = Alvovo.Properties.Resources.fastNormal;
-                imageButton.Text = cmdType.cmdName;
+                imageButton.Text = currentCmd.cmdName;
                 imageButton.Tag = 5;
             }
-            if (cmdType.cmdType == 6)
+            if (currentCmd.cmdType == 6)
             {
                 imageButton.HoverImage = Alvovo.Properties.Resources.hotHover;
                 imageButton.NormalImage = Alvovo.Properties.Resources.hotNormal;
-                imageButton.Text = cmdType.cmdName;
+                imageButton.Text = currentCmd.cmdName;
                 imageButton.Tag = 6;
             }
             // Must be computed before Controls.Add, because the position comes from the current
@@ -1617,7 +1617,7 @@ namespace Alvovo
         }
 
         /// <summary>
-        /// Opens the dialog pre-filled (OperateType 1). On OK the result is read from cmdType, and
+        /// Opens the dialog pre-filled (OperateType 1). On OK the result is read from currentCmd, and
         /// a type of 0 removes the tile.
         /// </summary>
         private void toolStripEdit_Click(object sender, EventArgs e)
@@ -1636,9 +1636,9 @@ namespace Alvovo
             {
                 if (imageButtonCommand != null)
                 {
-                    imageButtonCommand.Text = cmdType.cmdName;
-                    if (cmdType.cmdType != 0)
-                        imageButtonCommand.Tag = cmdType.cmdType;
+                    imageButtonCommand.Text = currentCmd.cmdName;
+                    if (currentCmd.cmdType != 0)
+                        imageButtonCommand.Tag = currentCmd.cmdType;
                     else
                     {
                         plCommand.Controls.Remove(imageButtonCommand);
@@ -1647,7 +1647,7 @@ namespace Alvovo
                         return;
                     }
                     imageButtonCommand.Focus();
-                    switch (cmdType.cmdType)
+                    switch (currentCmd.cmdType)
                     {
                         case 1:
                             imageButtonCommand.NormalImage = Alvovo.Properties.Resources.grandHover;
@@ -2170,31 +2170,31 @@ namespace Alvovo
             {
                 // Clicking the already selected tile, or an empty one, does nothing, so no reload
                 // or device report is sent.
-                if ((PictureBoxEx)sender != picEx)
+                if ((PictureBoxEx)sender != selectedConfig)
                 {
                     if (((PictureBoxEx)sender).NormalImage == null)
                         return;
-                    if (picEx != null)
+                    if (selectedConfig != null)
                     {
-                        picEx.BackgroundImage = null;
+                        selectedConfig.BackgroundImage = null;
                     }
-                    picEx = sender as PictureBoxEx;
-                    if (picEx.NormalImage != null)
-                        picEx.BackgroundImage = Alvovo.Properties.Resources.picFile;
+                    selectedConfig = sender as PictureBoxEx;
+                    if (selectedConfig.NormalImage != null)
+                        selectedConfig.BackgroundImage = Alvovo.Properties.Resources.picFile;
                     Config_ClickCommon();
                 }
             }
         }
 
         /// <summary>
-        /// Switches to the profile in picEx. It reloads its commands, keeps only the G-key ones
+        /// Switches to the profile in selectedConfig. It reloads its commands, keeps only the G-key ones
         /// (gNumber &gt; 0) in the HID list that DoAfterClearAction sends, persists the choice and
         /// notifies the device.
         /// </summary>
         private void Config_ClickCommon()
         {
             plCommand.Controls.Clear();
-            List<CmdWholeEntity> liCmd = commonClass.GetCommandFromXml(this.picEx.Tag.ToString(), true);
+            List<CmdWholeEntity> liCmd = commonClass.GetCommandFromXml(this.selectedConfig.Tag.ToString(), true);
             // The list is cleared and refilled in place, not replaced, because the side windows
             // hold this same instance through liCmdWholeEntity.
             liCmdWholeEntity.Clear();
@@ -2208,7 +2208,7 @@ namespace Alvovo
                 }
             }
             LoadCmd();
-            sendConfig = this.picEx.Tag.ToString();
+            sendConfig = this.selectedConfig.Tag.ToString();
 
             if (alvovoLeft != null && alvovoRight != null)
             {
@@ -2217,7 +2217,7 @@ namespace Alvovo
             }
             // Stored as "default|send", the format LoadConfig splits.
             CommonClass.WriteDefaultConfig(this.defaultConfig + "|" + sendConfig);
-            if (this.picEx.Tag != null)
+            if (this.selectedConfig.Tag != null)
             {
                 hid.SetDataOut(new byte[] { 6, 13, 9, 1, 2, 3, 0, 0 });
             }
@@ -2487,13 +2487,13 @@ namespace Alvovo
                 string UserConfig = string.Empty;
                 if (!IsHighSystemVersion)
                 {
-                    UserConfig = commonClass.GetConfFileName(this.picEx.Tag.ToString() + ".xml");
+                    UserConfig = commonClass.GetConfFileName(this.selectedConfig.Tag.ToString() + ".xml");
                 }
                 else
                 {
                     var localPathName = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
                     string xmlPath = localPathName + "\\G10XDriver\\DataBase";
-                    UserConfig = xmlPath + "\\" + this.picEx.Tag.ToString() + ".xml";
+                    UserConfig = xmlPath + "\\" + this.selectedConfig.Tag.ToString() + ".xml";
                 }
                 File.Copy(UserConfig, fileName, true);
             }
@@ -2533,13 +2533,13 @@ namespace Alvovo
         {
             if (this.toolDefault.Checked)
             {
-                defaultConfig = picEx.Tag.ToString();
-                sendConfig = picEx.Tag.ToString();
+                defaultConfig = selectedConfig.Tag.ToString();
+                sendConfig = selectedConfig.Tag.ToString();
             }
             else
             {
                 defaultConfig = "dataBase";
-                sendConfig = picEx.Tag.ToString();
+                sendConfig = selectedConfig.Tag.ToString();
             }
             CommonClass.WriteDefaultConfig(defaultConfig + "|" + sendConfig);
         }
@@ -2573,7 +2573,7 @@ namespace Alvovo
                     this.rightClickedConfig.Tag = null;
                     // When the deleted profile was the selected one, a synthetic click on
                     // ConfigOne falls back to the default profile.
-                    if (this.rightClickedConfig == picEx)
+                    if (this.rightClickedConfig == selectedConfig)
                         Config_MouseDown(ConfigOne, new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 1));
                 }
                 else { }
@@ -2840,12 +2840,12 @@ namespace Alvovo
                 liCmdWholeEntity.Clear();
                 hid.liGCmdWholeEntity.Clear();
                 commonClass.DeleteAllGKeyCmdData(sendConfig);
-                List<CmdWholeEntity> liCmd = commonClass.GetCommandFromXml(this.picEx.Tag.ToString(), true);
+                List<CmdWholeEntity> liCmd = commonClass.GetCommandFromXml(this.selectedConfig.Tag.ToString(), true);
                 foreach (var cmd in liCmd)
                 {
                     liCmdWholeEntity.Add(cmd);
                 }
-                if (this.picEx.Tag != null)
+                if (this.selectedConfig.Tag != null)
                 {
                     hid.SetDataOut(new byte[] { 6, 13, 9, 1, 2, 3, 0, 0 });
                 }
@@ -3057,8 +3057,8 @@ namespace Alvovo
             this.btnTopSetCommand.TabStop = false;
             this.btnTopSetCommand.ToolTipText = "自定义";
             this.btnTopSetCommand.Click += new System.EventHandler(this.btnSetCommand_Click);
-            this.btnTopSetCommand.MouseEnter += new System.EventHandler(this.btnOne_MouseEnter);
-            this.btnTopSetCommand.MouseLeave += new System.EventHandler(this.btnOne_MouseLeave);
+            this.btnTopSetCommand.MouseEnter += new System.EventHandler(this.button_MouseEnter);
+            this.btnTopSetCommand.MouseLeave += new System.EventHandler(this.button_MouseLeave);
             // 
             // panelBack
             // 
@@ -3099,8 +3099,8 @@ namespace Alvovo
             this.btnDrop.TabStop = false;
             this.btnDrop.ToolTipText = null;
             this.btnDrop.Click += new System.EventHandler(this.btnDrop_Click);
-            this.btnDrop.MouseEnter += new System.EventHandler(this.btnOne_MouseEnter);
-            this.btnDrop.MouseLeave += new System.EventHandler(this.btnOne_MouseLeave);
+            this.btnDrop.MouseEnter += new System.EventHandler(this.button_MouseEnter);
+            this.btnDrop.MouseLeave += new System.EventHandler(this.button_MouseLeave);
             // 
             // btn_close
             // 
@@ -3152,8 +3152,8 @@ namespace Alvovo
             this.btnHelp.TabStop = false;
             this.btnHelp.ToolTipText = "帮助";
             this.btnHelp.Click += new System.EventHandler(this.btnHelp_Click);
-            this.btnHelp.MouseEnter += new System.EventHandler(this.btnOne_MouseEnter);
-            this.btnHelp.MouseLeave += new System.EventHandler(this.btnOne_MouseLeave);
+            this.btnHelp.MouseEnter += new System.EventHandler(this.button_MouseEnter);
+            this.btnHelp.MouseLeave += new System.EventHandler(this.button_MouseLeave);
             // 
             // btnPrint
             // 
@@ -3171,8 +3171,8 @@ namespace Alvovo
             this.btnPrint.TabStop = false;
             this.btnPrint.ToolTipText = "打印";
             this.btnPrint.Click += new System.EventHandler(this.btnPrint_Click);
-            this.btnPrint.MouseEnter += new System.EventHandler(this.btnOne_MouseEnter);
-            this.btnPrint.MouseLeave += new System.EventHandler(this.btnOne_MouseLeave);
+            this.btnPrint.MouseEnter += new System.EventHandler(this.button_MouseEnter);
+            this.btnPrint.MouseLeave += new System.EventHandler(this.button_MouseLeave);
             // 
             // btnImport
             // 
@@ -3190,8 +3190,8 @@ namespace Alvovo
             this.btnImport.TabStop = false;
             this.btnImport.ToolTipText = "导入";
             this.btnImport.Click += new System.EventHandler(this.btnImport_Click);
-            this.btnImport.MouseEnter += new System.EventHandler(this.btnOne_MouseEnter);
-            this.btnImport.MouseLeave += new System.EventHandler(this.btnOne_MouseLeave);
+            this.btnImport.MouseEnter += new System.EventHandler(this.button_MouseEnter);
+            this.btnImport.MouseLeave += new System.EventHandler(this.button_MouseLeave);
             // 
             // btnAlvovoMySet
             // 
@@ -3209,8 +3209,8 @@ namespace Alvovo
             this.btnAlvovoMySet.TabStop = false;
             this.btnAlvovoMySet.ToolTipText = "设置";
             this.btnAlvovoMySet.Click += new System.EventHandler(this.btnAlvovoMySet_Click);
-            this.btnAlvovoMySet.MouseEnter += new System.EventHandler(this.btnOne_MouseEnter);
-            this.btnAlvovoMySet.MouseLeave += new System.EventHandler(this.btnOne_MouseLeave);
+            this.btnAlvovoMySet.MouseEnter += new System.EventHandler(this.button_MouseEnter);
+            this.btnAlvovoMySet.MouseLeave += new System.EventHandler(this.button_MouseLeave);
             // 
             // btnCommandAdd
             // 
@@ -3228,8 +3228,8 @@ namespace Alvovo
             this.btnCommandAdd.TabStop = false;
             this.btnCommandAdd.ToolTipText = "添加";
             this.btnCommandAdd.Click += new System.EventHandler(this.btnCommandAdd_Click);
-            this.btnCommandAdd.MouseEnter += new System.EventHandler(this.btnOne_MouseEnter);
-            this.btnCommandAdd.MouseLeave += new System.EventHandler(this.btnOne_MouseLeave);
+            this.btnCommandAdd.MouseEnter += new System.EventHandler(this.button_MouseEnter);
+            this.btnCommandAdd.MouseLeave += new System.EventHandler(this.button_MouseLeave);
             // 
             // btnOut
             // 
@@ -3247,8 +3247,8 @@ namespace Alvovo
             this.btnOut.TabStop = false;
             this.btnOut.ToolTipText = "导出";
             this.btnOut.Click += new System.EventHandler(this.btnOut_Click);
-            this.btnOut.MouseEnter += new System.EventHandler(this.btnOne_MouseEnter);
-            this.btnOut.MouseLeave += new System.EventHandler(this.btnOne_MouseLeave);
+            this.btnOut.MouseEnter += new System.EventHandler(this.button_MouseEnter);
+            this.btnOut.MouseLeave += new System.EventHandler(this.button_MouseLeave);
             // 
             // btnCommandDelete
             // 
@@ -3266,8 +3266,8 @@ namespace Alvovo
             this.btnCommandDelete.TabStop = false;
             this.btnCommandDelete.ToolTipText = "删除";
             this.btnCommandDelete.Click += new System.EventHandler(this.btnCommandDelete_Click);
-            this.btnCommandDelete.MouseEnter += new System.EventHandler(this.btnOne_MouseEnter);
-            this.btnCommandDelete.MouseLeave += new System.EventHandler(this.btnOne_MouseLeave);
+            this.btnCommandDelete.MouseEnter += new System.EventHandler(this.button_MouseEnter);
+            this.btnCommandDelete.MouseLeave += new System.EventHandler(this.button_MouseLeave);
             // 
             // btnHome
             // 
@@ -3285,8 +3285,8 @@ namespace Alvovo
             this.btnHome.TabStop = false;
             this.btnHome.ToolTipText = "主页";
             this.btnHome.Click += new System.EventHandler(this.btnHome_Click);
-            this.btnHome.MouseEnter += new System.EventHandler(this.btnOne_MouseEnter);
-            this.btnHome.MouseLeave += new System.EventHandler(this.btnOne_MouseLeave);
+            this.btnHome.MouseEnter += new System.EventHandler(this.button_MouseEnter);
+            this.btnHome.MouseLeave += new System.EventHandler(this.button_MouseLeave);
             // 
             // picBack
             // 
@@ -3321,8 +3321,8 @@ namespace Alvovo
             this.btnCreateConfig.TabStop = false;
             this.btnCreateConfig.ToolTipText = "新建配置文件";
             this.btnCreateConfig.Click += new System.EventHandler(this.btnCreateConfig_Click);
-            this.btnCreateConfig.MouseEnter += new System.EventHandler(this.btnOne_MouseEnter);
-            this.btnCreateConfig.MouseLeave += new System.EventHandler(this.btnOne_MouseLeave);
+            this.btnCreateConfig.MouseEnter += new System.EventHandler(this.button_MouseEnter);
+            this.btnCreateConfig.MouseLeave += new System.EventHandler(this.button_MouseLeave);
             // 
             // ConfigOne
             // 
@@ -3508,8 +3508,8 @@ namespace Alvovo
             this.btnSetCommand.TabStop = false;
             this.btnSetCommand.ToolTipText = "命令设置";
             this.btnSetCommand.Click += new System.EventHandler(this.btnSetCommand_Click);
-            this.btnSetCommand.MouseEnter += new System.EventHandler(this.btnOne_MouseEnter);
-            this.btnSetCommand.MouseLeave += new System.EventHandler(this.btnOne_MouseLeave);
+            this.btnSetCommand.MouseEnter += new System.EventHandler(this.button_MouseEnter);
+            this.btnSetCommand.MouseLeave += new System.EventHandler(this.button_MouseLeave);
             // 
             // btnSetCommandOther
             // 
@@ -3528,8 +3528,8 @@ namespace Alvovo
             this.btnSetCommandOther.TabStop = false;
             this.btnSetCommandOther.ToolTipText = "命令设置";
             this.btnSetCommandOther.Click += new System.EventHandler(this.btnSetCommand_Click);
-            this.btnSetCommandOther.MouseEnter += new System.EventHandler(this.btnOne_MouseEnter);
-            this.btnSetCommandOther.MouseLeave += new System.EventHandler(this.btnOne_MouseLeave);
+            this.btnSetCommandOther.MouseEnter += new System.EventHandler(this.button_MouseEnter);
+            this.btnSetCommandOther.MouseLeave += new System.EventHandler(this.button_MouseLeave);
             // 
             // btnTwo
             // 
@@ -3548,8 +3548,8 @@ namespace Alvovo
             this.btnTwo.TabStop = false;
             this.btnTwo.ToolTipText = "M2模式";
             this.btnTwo.Click += new System.EventHandler(this.btnTwo_Click);
-            this.btnTwo.MouseEnter += new System.EventHandler(this.btnOne_MouseEnter);
-            this.btnTwo.MouseLeave += new System.EventHandler(this.btnOne_MouseLeave);
+            this.btnTwo.MouseEnter += new System.EventHandler(this.button_MouseEnter);
+            this.btnTwo.MouseLeave += new System.EventHandler(this.button_MouseLeave);
             // 
             // btnOne
             // 
@@ -3568,8 +3568,8 @@ namespace Alvovo
             this.btnOne.TabStop = false;
             this.btnOne.ToolTipText = "M1模式";
             this.btnOne.Click += new System.EventHandler(this.btnOne_Click);
-            this.btnOne.MouseEnter += new System.EventHandler(this.btnOne_MouseEnter);
-            this.btnOne.MouseLeave += new System.EventHandler(this.btnOne_MouseLeave);
+            this.btnOne.MouseEnter += new System.EventHandler(this.button_MouseEnter);
+            this.btnOne.MouseLeave += new System.EventHandler(this.button_MouseLeave);
             // 
             // btnThree
             // 
@@ -3588,8 +3588,8 @@ namespace Alvovo
             this.btnThree.TabStop = false;
             this.btnThree.ToolTipText = "M3模式";
             this.btnThree.Click += new System.EventHandler(this.btnThree_Click);
-            this.btnThree.MouseEnter += new System.EventHandler(this.btnOne_MouseEnter);
-            this.btnThree.MouseLeave += new System.EventHandler(this.btnOne_MouseLeave);
+            this.btnThree.MouseEnter += new System.EventHandler(this.button_MouseEnter);
+            this.btnThree.MouseLeave += new System.EventHandler(this.button_MouseLeave);
             // 
             // picRestore
             // 
@@ -3608,8 +3608,8 @@ namespace Alvovo
             this.picRestore.TabStop = false;
             this.picRestore.ToolTipText = null;
             this.picRestore.Click += new System.EventHandler(this.picRestore_Click);
-            this.picRestore.MouseEnter += new System.EventHandler(this.btnOne_MouseEnter);
-            this.picRestore.MouseLeave += new System.EventHandler(this.btnOne_MouseLeave);
+            this.picRestore.MouseEnter += new System.EventHandler(this.button_MouseEnter);
+            this.picRestore.MouseLeave += new System.EventHandler(this.button_MouseLeave);
             // 
             // notifyIcon
             // 
@@ -3687,7 +3687,7 @@ namespace Alvovo
             this.MenuOperate.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.toolStripMenuItem1,
             this.toolStripEdit});
-            this.MenuOperate.Name = "contextMenu";
+            this.MenuOperate.Name = "MenuOperate";
             this.MenuOperate.Size = new System.Drawing.Size(95, 48);
             // 
             // toolStripMenuItem1
@@ -3714,7 +3714,7 @@ namespace Alvovo
             this.toolEdit,
             this.toolDelete,
             this.toolDefault});
-            this.ConfigMenu.Name = "contextMenu";
+            this.ConfigMenu.Name = "ConfigMenu";
             this.ConfigMenu.ShowCheckMargin = true;
             this.ConfigMenu.ShowImageMargin = false;
             this.ConfigMenu.Size = new System.Drawing.Size(153, 92);
