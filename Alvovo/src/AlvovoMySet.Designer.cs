@@ -426,7 +426,7 @@ namespace Alvovo
             this.ShowIcon = false;
             this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
-            this.Load += new System.EventHandler(this.AlvovoSet_Load);
+            this.Load += new System.EventHandler(this.AlvovoMySet_Load);
             this.MouseDown += new System.Windows.Forms.MouseEventHandler(this.AlvovoMySet_MouseDown);
             ((System.ComponentModel.ISupportInitialize)(this.tbModeThree)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.tbModeTwo)).EndInit();

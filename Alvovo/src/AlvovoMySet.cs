@@ -97,7 +97,7 @@ namespace Alvovo
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void AlvovoSet_Load(object sender, EventArgs e)
+        private void AlvovoMySet_Load(object sender, EventArgs e)
         {
             this.Region = new Region(CommonClass.RegionPath(this.Width, this.Height, 10));
             this.ForeColor = Color.FromArgb(118, 120, 123);

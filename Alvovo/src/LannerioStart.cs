@@ -704,7 +704,7 @@ namespace Alvovo
             cmdOtherBlueListImage.Add(Alvovo.Properties.Resources.blueOtherTen);
         }
 
-        private void SetModelImage(List<Bitmap> cmdListImage, List<Bitmap> modeListImage, int tempModeFlag)
+        private void SetModeImage(List<Bitmap> cmdListImage, List<Bitmap> modeListImage, int tempModeFlag)
         {
             PictureBoxEx modePicture = null;
             if (tempModeFlag == 0)
@@ -1294,12 +1294,12 @@ namespace Alvovo
         /// </summary>
         private void LoadCmd()
         {
-            foreach (var temp_Entity in liCmdWholeEntity)
+            foreach (var entity in liCmdWholeEntity)
             {
-                if (temp_Entity.mode == 0)
+                if (entity.mode == 0)
                 {
-                    currentCmd.cmdName = temp_Entity.cmdName;
-                    currentCmd.cmdType = temp_Entity.cmdType;
+                    currentCmd.cmdName = entity.cmdName;
+                    currentCmd.cmdType = entity.cmdType;
                     AddCommand();
                 }
             }
