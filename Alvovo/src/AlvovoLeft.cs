@@ -100,7 +100,12 @@ namespace Alvovo
             {
                 // mode is passed again because it may have changed while the panel was hidden.
                 childLeftForm.mode = mode;
-                childLeftForm.Show();
+                // Under Mono the child is shown once this panel's own showing is done; shown
+                // earlier, the window manager leaves it below the panel at the next raise.
+                if (Environment.OSVersion.Platform == PlatformID.Unix)
+                    BeginInvoke(new MethodInvoker(() => { if (Visible) childLeftForm.Show(); }));
+                else
+                    childLeftForm.Show();
             }
         }
 

@@ -109,7 +109,12 @@ namespace Alvovo
                 // Brightness is passed again on show because mode may have changed while the panel
                 // was hidden.
                 childRightForm.mode = mode;
-                childRightForm.Show();
+                // Under Mono the child is shown once this panel's own showing is done; shown
+                // earlier, the window manager leaves it below the panel at the next raise.
+                if (Environment.OSVersion.Platform == PlatformID.Unix)
+                    BeginInvoke(new MethodInvoker(() => { if (Visible) childRightForm.Show(); }));
+                else
+                    childRightForm.Show();
             }
         }
 
