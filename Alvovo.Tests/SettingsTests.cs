@@ -135,7 +135,7 @@ namespace Alvovo.Tests
         }
 
         [Fact]
-        public void TrayMenuOpensTheWindowAndMinimiseHidesThePanels()
+        public void TrayMenuOpensTheWindowAndCloseOrMinimiseHidesThePanels()
         {
             using (TestApp app = new TestApp())
             {
@@ -145,6 +145,11 @@ namespace Alvovo.Tests
                 app.Click("btnSetCommand_Click");
                 Form left = TestApp.Get<Form>(app.Form, "alvovoLeft");
                 Assert.True(left.Visible);
+                app.Click("btn_Minclose_Click");
+                TestApp.Wait(300);
+                Assert.False(left.Visible);
+                app.Click("ToolStripMenuItemMax_Click");
+                TestApp.Pump(() => left.Visible);
                 app.Click("btn_mini_Click");
                 Assert.False(left.Visible);
             }

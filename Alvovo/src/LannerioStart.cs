@@ -1044,7 +1044,8 @@ namespace Alvovo
 
         /// <summary>
         /// Read by WinForms every time the handle is created or recreated, for example when
-        /// ShowInTaskbar changes. Before Load the side windows are null and nothing is scheduled.
+        /// ShowInTaskbar changes, and by Mono at other moments too. Before Load the side windows
+        /// are null and nothing is scheduled.
         /// </summary>
         protected override CreateParams CreateParams
         {
@@ -1935,7 +1936,9 @@ namespace Alvovo
 
         private void ShowChildForm()
         {
-            if (alvovoLeft != null && alvovoRight != null && _openFlag)
+            // Mono reads CreateParams at other moments too, so panels that close or minimise hid
+            // stay hidden until the window is restored.
+            if (alvovoLeft != null && alvovoRight != null && _openFlag && Visible && WindowState != FormWindowState.Minimized)
             {
                 alvovoLeft.Show();
                 alvovoRight.Show();
